@@ -1,0 +1,176 @@
+namespace boost
+{
+    /// <summary>
+    /// Twelve-byte sequential layout; it must match the native object byte for byte, because
+    /// CopyFrom copies through raw pointers.
+    /// </summary>
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
+    [System.Runtime.CompilerServices.UnsafeValueType()]
+    internal struct Triple
+    {
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(boost.Triple* a, boost.Triple* f)
+        {
+            // The copy is forwarded to native code, which reads both pointers as TripleStorage.
+            Module1.CopyTriple(((boost.TripleStorage*)a), ((boost.TripleStorage*)f));
+        }
+    }
+}
+namespace std
+{
+    /// <summary>
+    /// Sixteen bytes, seen here as four 32-bit words. Release touches only words one to three, at
+    /// offsets 4, 8 and 12.
+    /// </summary>
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
+    internal struct OwnedBuffer
+    {
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.OwnedBuffer* a, std.OwnedBuffer* f)
+        {
+            // Native code does the copy, so any ownership of the buffer pointer is handled there,
+            // not in this wrapper.
+            Module1.CopyOwnedBuffer(a, f);
+        }
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void Release(std.OwnedBuffer* a)
+        {
+            // The word at offset 4 holds the owned pointer, stored as a 32-bit value, so the
+            // layout assumes 32-bit addresses.
+            System.UInt32 data = ((System.UInt32)(*((System.Int32*)(((System.IntPtr)(a)) + 4))));
+            // A zero pointer is skipped, so releasing an empty buffer frees nothing.
+            if (data != 0U)
+            {
+                // After the pointer is freed, all three words are zeroed, so a repeated Release
+                // sees zero and does not free it a second time. The word at offset 0 is left as it
+                // was.
+                Module1.delete(data);
+            }
+            *((System.Int32*)(((System.IntPtr)(a)) + 4)) = 0; *((System.Int32*)(((System.IntPtr)(a)) + 8)) = 0; *((System.Int32*)(((System.IntPtr)(a)) + 12)) = 0;
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord1
+    {
+        /// <summary>
+        /// The body is empty, so copying this record leaves the destination exactly as it was.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord1* a, std.NativeRecord1* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord2
+    {
+        /// <summary>
+        /// The body is empty, so copying leaves the destination unchanged.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord2* a, std.NativeRecord2* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord3
+    {
+        /// <summary>
+        /// The body is empty, so the destination is not written.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord3* a, std.NativeRecord3* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord4
+    {
+        /// <summary>
+        /// The body is empty, so copying writes nothing.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord4* a, std.NativeRecord4* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord5
+    {
+        /// <summary>
+        /// The body is empty, so the destination keeps its prior contents.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord5* a, std.NativeRecord5* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord6
+    {
+        /// <summary>
+        /// The body is empty, so copying has no effect.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord6* a, std.NativeRecord6* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord7
+    {
+        /// <summary>
+        /// The body is empty, so no bytes are copied.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord7* a, std.NativeRecord7* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord8
+    {
+        /// <summary>
+        /// The body is empty, so the destination stays untouched.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord8* a, std.NativeRecord8* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord9
+    {
+        /// <summary>
+        /// The body is empty, so copying performs no work.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord9* a, std.NativeRecord9* f)
+        {
+        }
+    }
+    [Microsoft.VisualC.MiscellaneousBits(64)]
+    [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
+    internal struct NativeRecord10
+    {
+        /// <summary>
+        /// The body is empty, so the destination is left unchanged.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public static unsafe void CopyFrom(std.NativeRecord10* a, std.NativeRecord10* f)
+        {
+        }
+    }
+}
