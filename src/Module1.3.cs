@@ -198,7 +198,7 @@ internal partial class Module1
 
     internal static unsafe bool KeyEquals(std.KeyComparer* self, std.ElementPtr* _Left, std.ElementPtr* _Right)
     {
-        return StringsEqual(_Left, _Right);
+        return StringsEqual((std.cn*)_Left, (std.cn*)_Right);
     }
 
     internal static unsafe std.ElementPtr* GetNodeValue(std.MapListTree._Node* _Pnode)
@@ -587,7 +587,7 @@ internal partial class Module1
             {
                 do
                 {
-                    DisposeString(current);
+                    DisposeString((std.cn*)current);
                     current = (std.ElementPtr*)((byte*)current + 28);
 
                 } while (current != last);
@@ -698,7 +698,7 @@ internal partial class Module1
         {
             do
             {
-                DisposeString(current);
+                DisposeString((std.cn*)current);
                 current = (std.ElementPtr*)((byte*)current + 28);
             }
             while (current != _Last);
@@ -739,7 +739,7 @@ internal partial class Module1
         {
             do
             {
-                DisposeString(current);
+                DisposeString((std.cn*)current);
                 current = (std.ElementPtr*)((byte*)current + 28);
             }
             while (current != _Last);
@@ -770,14 +770,14 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         // One byte offset serves both vectors since both use 28-byte elements. Index 3 gives 84.
         int offset = (int)i * 28;
-        AppendString((std.ElementPtr*)((byte*)files->_Myfirst + offset), file);
+        AppendString((std.cn*)((byte*)files->_Myfirst + offset), (std.cn*)file);
 
         std.VectorBuffer* ids = (std.VectorBuffer*)((byte*)self + 48);
         var idsFirst = ids->_Myfirst;
         // If this check fails, the file entry has already been changed.
         if (idsFirst == null || i >= (uint)(((byte*)ids->_Mylast - (byte*)idsFirst) / 28))
             _invalid_parameter_noinfo();
-        AppendString((std.ElementPtr*)((byte*)ids->_Myfirst + offset), id);
+        AppendString((std.cn*)((byte*)ids->_Myfirst + offset), (std.cn*)id);
     }
 
     internal static unsafe uint GetXmlReferenceCount(RenvavioXMLReference* self)

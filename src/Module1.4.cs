@@ -686,7 +686,7 @@ internal partial class Module1
 
   internal unsafe static void SetXmlNodeName(common.XMLNode* node, std.ElementPtr* name)
   {
-    AppendString((std.ElementPtr*)node, name);
+    AppendString((std.cn*)node, (std.cn*)name);
   }
   //----
 

@@ -63,15 +63,15 @@ unsafe internal static partial class Module1
     /// breaks the call. The same rule applies to every ThisCall import below.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cn* ConcatStrings(std.cn* result, std.cn* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cn* ConcatStringWithBytes(std.cn* result, sbyte* text);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void DisposeString(std.cn* instance);
 
     /// <summary>
@@ -79,27 +79,27 @@ unsafe internal static partial class Module1
     /// is modified or disposed.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern sbyte* GetStringBuffer(std.cn* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.gt* CombineGt(std.gt* result, std.gt* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.jo* CombineJo(std.jo* result, std.jo* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("libc", EntryPoint = "malloc", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void* AllocateMemory(uint size);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern int __CxxQueryExceptionSize();
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern int __CxxDetectRethrow(void* handler);
 
     /// <summary>
@@ -107,47 +107,47 @@ unsafe internal static partial class Module1
     /// is no DllImport lookup. Every extern marked this way relies on that.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.BaseCamera* CreateCamera(app.BaseCamera* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void DestroyCamera(app.BaseCamera* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetCameraPosition(app.BaseCamera* instance, float x, float y, float z);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetCameraZoom(app.BaseCamera* instance, float zoom);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetCameraRotation(app.BaseCamera* instance, float rotation);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.EventListener* CreateEventListener(app.EventListener* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void DestroyEventListener(app.EventListener* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern void RegisterEventListener(app.EventListener* instance, std.cn* name, Triple* handler);
+    [MethodImpl(MethodImplOptions.PreserveSig)]
+    public static extern void RegisterEventListener(app.EventListener* instance, std.cn* name, boost.Triple* handler);
 
     /// <summary>
     /// _CxxThrowException raises a native C++ exception and never returns normally. Code placed
     /// after a call to it does not run.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void __CxxUnregisterExceptionObject(void* exceptionObject, int state);
 
     /// <summary>
@@ -155,7 +155,7 @@ unsafe internal static partial class Module1
     /// heap, or freeing it twice, corrupts that heap.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("libc", EntryPoint = "free", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void delete(void* memory);
 
     /// <summary>
@@ -164,15 +164,15 @@ unsafe internal static partial class Module1
     /// object is copied.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern int __CxxExceptionFilter(void* exceptionPointers, void* type, int flags, void* copyFunction);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void ReleaseBuffer(void* buffer);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void _invalid_parameter_noinfo();
 
     /// <summary>
@@ -180,19 +180,19 @@ unsafe internal static partial class Module1
     /// object and the state this call returns.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Vector3D* AddVector3D(math.Vector3D* instance, math.Vector3D* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void NormalizeVector3D(math.Vector3D* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat3x3* MultiplyMat3x3(math.Mat3x3* instance, math.Mat3x3* other);
 
     /// <summary>
@@ -201,73 +201,73 @@ unsafe internal static partial class Module1
     /// return below has this reason.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool TypeInfoEquals(type_info* instance, type_info* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.exception* CopyException(std.exception* instance, std.exception* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.exception* CreateExceptionWithMessage(std.exception* instance, sbyte** message);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.exception* CreateException(std.exception* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void DisposeException(std.exception* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool StringEqualsBytes(std.cn* left, sbyte* right);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void DisposeStringBuilder(std.dc* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cn* InitString(std.cn* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cn* AppendString(std.cn* instance, std.cn* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.ac* StringToAc(std.cn* instance, std.ac* target);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.ac* StringFromAc(std.cn* instance, std.ac* source);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.dc* ResizeStringBuilder(std.dc* instance, int first, int second);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cn* GetStringBuilderValue(std.dc* instance, std.cn* result);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void SetStringBuilderValue(std.dc* instance, std.cn* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern sbyte* GetCStr(std.cn* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.ek* AssignChars(std.ek* instance, char* text);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void ClearChars(std.ek* instance);
 
     /// <summary>
@@ -276,54 +276,54 @@ unsafe internal static partial class Module1
     /// format.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cu* WriteValue(std.cu* stream, bool* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cu* WriteValue(std.cu* stream, int* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void DisposeEvent(app.BaseEvent* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.BaseGame* CreateGame(app.BaseGame* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void DisposeGame(app.BaseGame* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetGameCamera(app.BaseGame* instance, app.BaseCamera* camera);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.BaseCamera* GetGameCamera(app.BaseGame* instance);
 
     /// <summary>
     /// The U1 marshaling on fullscreen sends a single byte to match a native bool parameter.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.BaseApp* CreateApp(app.BaseApp* instance, int width, int height, [MarshalAs(UnmanagedType.U1)] bool fullscreen);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void DisposeApp(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void UpdateApp(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void InitCameraView(app.BaseCamera* instance, math.Vector3D* position, math.Vector3D* target, float first, float second, float third, float fourth);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void UpdateCamera(app.BaseCamera* instance, double time, float elapsed);
 
     /// <summary>
@@ -331,39 +331,39 @@ unsafe internal static partial class Module1
     /// It affects only the message loop of the thread that calls it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void PostQuitMessage(int nExitCode);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern common.XMLDoc* LoadXmlDocument(common.XMLDoc* instance, std.cn* path);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern common.XMLTree* AppendXmlTree(common.XMLDoc* instance, common.XMLTree* tree, [MarshalAs(UnmanagedType.U1)] bool flag);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SaveXmlDocument(common.XMLDoc* instance, std.cn* path);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void ReleaseXmlTree(common.XMLTree* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern std.abe* GetXmlAttribute(common.XMLTree* instance, std.abe* result, std.cn* name);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern common.BaseThread* CreateThread(common.BaseThread* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void StartThread(common.BaseThread* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void JoinThread(common.BaseThread* instance);
 
     /// <summary>
@@ -372,106 +372,106 @@ unsafe internal static partial class Module1
     /// declared as a 32-bit int here.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern int PostThreadMessageW(uint idThread, uint Msg, uint wParam, int lParam);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Vector3D* InitVector3D(math.Vector3D* instance, float x, float y, float z);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool StringsEqual(std.cn* left, std.cn* right);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern uint GetStringLength(std.cn* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cu* WriteInt(std.cu* stream, int* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cu* WriteValue(std.cu* stream, uint* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cu* WriteValue(std.cu* stream, float* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void CopyString(std.cn* instance, std.cn* source);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.HeightMap* LoadHeightMap(app.HeightMap* instance, std.cn* path);
 
     /// <summary>
     /// The sampled results are written into output, which the caller owns.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SampleHeightMap(app.HeightMap* instance, math.Vector3D* start, math.Vector3D* end, float first, float second, std.ek* output);
 
     /// <summary>
     /// x and y are integer grid coordinates, not world positions.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float GetHeightAt(app.HeightMap* instance, int x, int y);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern double GetHeightMapMin(app.HeightMap* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern double GetHeightMapMax(app.HeightMap* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern uint GetObjectId(app.BaseGame* instance, app.IObject* gameObject);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetAppSetting(app.BaseApp* instance, std.cn* message, float seconds);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.BaseData* GetDataChild(app.BaseData* instance, std.cn* name);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.DataManager* CreateDataManager(app.DataManager* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void DisposeDataManager(app.DataManager* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.BaseData* FindData(app.DataManager* instance, std.cn* name);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void RegisterData(app.DataManager* instance, app.BaseData* data);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.RoadBlockGraph* CreateRoadBlockGraph(app.RoadBlockGraph* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Graph* GetRoadBlockNodes(app.RoadBlockGraph* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Graph* GetRoadBlockEdges(app.RoadBlockGraph* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern int GetRoadBlockCount(app.RoadBlockGraph* instance, int index);
 
     /// <summary>
@@ -479,70 +479,70 @@ unsafe internal static partial class Module1
     /// pointer into the graph's own storage, not a copy.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern std.zw* GetRoadBlockAt(app.RoadBlockGraph* instance, int index);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern std.zw* GetRoadBlockByIndex(app.RoadBlockGraph* instance, int index);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetRoadBlockName(app.RoadBlockGraph* instance, std.cn* name);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void RenderFrame(gfx.GfxEngine* instance, std.aem* first, std.aem* second, std.aep* third, int count);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern uint GetTickCount();
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern common.XMLTree* CloneXmlTree(common.XMLTree* instance);
 
     /// <summary>
     /// length limits how many characters of text are compared.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool MatchText(char* text, sbyte* pattern, int length);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("libm", EntryPoint = "ceil", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern double Ceil(double value);
 
     /// <summary>
     /// The returned int* points into the edge's storage, so writing through it changes the edge.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern int* GetEdgeIndices(math.Edge* instance, int i);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void DisposeVector4D(math.Vector4D* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Quaternion* SetQuaternion(math.Quaternion* instance, float x, float y, float z, float w);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Quaternion* MultiplyQuaternion(math.Quaternion* instance, math.Quaternion* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Vector3D* SubtractVector3D(math.Vector3D* instance, math.Vector3D* vec);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Vector2D* AddVector2D(math.Vector2D* instance, math.Vector2D* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void NormalizeVector2D(math.Vector2D* instance);
 
     /// <summary>
@@ -550,7 +550,7 @@ unsafe internal static partial class Module1
     /// vector. index is unsigned, so a negative int passed in becomes a very large index.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float* GetVector2DComponent(math.Vector2D* instance, uint index);
 
     /// <summary>
@@ -558,50 +558,50 @@ unsafe internal static partial class Module1
     /// so on.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat4x4* InitMat4x4(math.Mat4x4* instance, float f11, float f12, float f13, float f14, float f21, float f22, float f23, float f24, float f31, float f32, float f33, float f34, float f41, float f42, float f43, float f44);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat4x4* MultiplyMat4x4(math.Mat4x4* instance, math.Mat4x4* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetMatrixRotation(math.Mat4x4* instance, math.Quaternion* rotation);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Vector2D* GetVertexPosition(math.Vertex* instance);
 
     /// <summary>
     /// result receives the output and is also returned. percentage scales the start vector.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Vector2D* ScaleVector2D(math.Vector2D* result, math.Vector2D* start, float percentage);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern std.afc* GetGraphNodes(math.Graph* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern std.afd* GetGraphEdges(math.Graph* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Quaternion* RotateQuaternion(math.Quaternion* instance, float angle, math.Vector3D* axis);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void* AllocateAligned(uint size);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cn* ConcatThreeStrings(std.cn* result, std.cn* left, std.cn* right);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool StringStartsWith(std.cn* text, std.cn* prefix);
 
@@ -610,19 +610,19 @@ unsafe internal static partial class Module1
     /// code without copying when count is larger than destinationSize, and returns zero on success.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern int memmove_s(void* destination, uint destinationSize, void* source, uint count);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern double GetLuaNumber(app.Lua* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern std.cn* GetLuaString(app.Lua* instance, std.cn* result);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool IsEventHandled(app.BaseEvent* instance);
 
@@ -631,19 +631,19 @@ unsafe internal static partial class Module1
     /// further down removes it by pointer. GetObjectId maps from a pointer to an id.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void RemoveGameObject(app.BaseGame* instance, uint id);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat4x4* TranslateMat4x4(math.Mat4x4* instance, math.Vector3D* offset, float scale);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetMatrixTranslation(math.Mat4x4* instance, math.Vector3D* translation);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat4x4* SetMat4x4(math.Mat4x4* instance, math.Mat4x4* m);
 
     /// <summary>
@@ -652,19 +652,19 @@ unsafe internal static partial class Module1
     /// memory.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float* GetMat4x4Element(math.Mat4x4* instance, uint row, uint column);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetMat4x4Values(math.Mat4x4* instance, float f11, float f12, float f13, float f14, float f21, float f22, float f23, float f24, float f31, float f32, float f33, float f34, float f41, float f42, float f43, float f44);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat3x3* InitMat3x3(math.Mat3x3* instance, float f11, float f12, float f13, float f21, float f22, float f23, float f31, float f32, float f33);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat3x3* MultiplyMat3x3Pair(math.Mat3x3* instance, math.Mat3x3* m);
 
     /// <summary>
@@ -672,11 +672,11 @@ unsafe internal static partial class Module1
     /// element.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float* GetMat3x3Element(math.Mat3x3* instance, uint row, uint column);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetMat3x3Values(math.Mat3x3* instance, float f11, float f12, float f13, float f21, float f22, float f23, float f31, float f32, float f33);
 
     /// <summary>
@@ -684,31 +684,31 @@ unsafe internal static partial class Module1
     /// right, and the same pointer is returned.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat4x4* ComposeMatrices(math.Mat4x4* result, math.Mat4x4* left, math.Mat4x4* right);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.AABB* SetAabbBounds(math.AABB* instance, math.Vector3D* min, math.Vector3D* max);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float GetAabbWidth(math.AABB* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float GetAabbMin(math.AABB* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float GetAabbMax(math.AABB* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetMatrixScale(math.Mat4x4* instance, math.Vector3D* scale);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.cn* AppendBytes(std.cn* instance, sbyte* text);
 
     /// <summary>
@@ -716,79 +716,79 @@ unsafe internal static partial class Module1
     /// that id.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern int SpawnParticles(gfx.ParticleMgr* instance, std.cn* name, math.Vector3D* position, math.Mat4x4* transform, int flags);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void StopParticles(gfx.ParticleMgr* instance, int id);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetParticleTransform(gfx.ParticleMgr* instance, int id, math.Mat4x4* transform);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern phy.RigidBody* GetRigidBody(phy.PhysWorld* instance, uint id);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Quaternion* CopyQuaternion(math.Quaternion* instance, math.Quaternion* other);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float* GetSphereRadius(math.Sphere* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern gfx.IAnimationController* GetAnimationController(gfx.AnimSystem* instance, int index);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern gfx.Bone* GetBone(gfx.AnimSystem* instance, int index);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Vector2D* InitVector2D(math.Vector2D* instance, float x, float y);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern float GetVector2DLength(math.Vector2D* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern double GetHeightMapScale(app.HeightMap* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.ep* ScaleEp(std.ep* instance, float value);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern app.IObject* GetGameObject(app.BaseGame* instance, uint index);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern std.alv* GetGameState(app.BaseGame* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void ParseXmlDocument(common.XMLDoc* instance, std.cn* text);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetXmlTreeAttributes(common.XMLTree* instance, boost.yj* attributes);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern common.XMLNode* FindXmlNode(common.XMLNode* instance, std.cn* name, boost.cy* result);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void ReleaseXmlNode(common.XMLNode* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetXmlNodeAttributes(common.XMLNode* instance, boost.yj* attributes);
 
     /// <summary>
@@ -797,85 +797,85 @@ unsafe internal static partial class Module1
     /// object.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void* __RTDynamicCast(void* source, int offset, void* sourceType, void* targetType, int isReference);
 
     /// <summary>
     /// The scale is written through the scale pointer, and axis receives the vector result.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void ExtractMat3x3Scale(math.Mat3x3* instance, float* scale, math.Vector3D* axis);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern std.ep* AssignEp(std.ep* target, std.cn* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool CompareStrings(std.cn* left, std.cn* right);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void RemoveGameObject(app.BaseGame* instance, app.IObject* gameObject);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void ApplyCameraValue(app.BaseCamera* instance, float value);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetCameraView(app.BaseCamera* instance, math.Vector3D* pos, math.Vector3D* dir, math.Vector3D* up);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void UpdateCameraView(app.BaseCamera* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Vector3D* CrossVector3D(math.Vector3D* result, math.Vector3D* pos, math.Vector3D* currentMeshNormal);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat3x3* QuaternionToMat3x3(math.Quaternion* instance, math.Mat3x3* result);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern math.Mat3x3* ComposeMatrices(math.Mat3x3* result, math.Mat3x3* left, math.Mat3x3* right);
 
     /// <summary>
     /// nWidth and nHeight are passed alongside the window handle.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void SetAppWindow(app.BaseApp* instance, HWND__* hWnd, int nWidth, int nHeight);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern int GetAppState(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void StartApp(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void StopApp(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void ResumeThread(common.BaseThread* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void* _getFiberPtrId();
 
     /// <summary>
     /// _amsg_exit ends the process with a runtime error code and does not return.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void _amsg_exit(int code);
 
     /// <summary>
@@ -883,7 +883,7 @@ unsafe internal static partial class Module1
     /// running. Otherwise the check fails when that function returns.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void __security_init_cookie();
 
     /// <summary>
@@ -891,7 +891,7 @@ unsafe internal static partial class Module1
     /// time slice without pausing for longer.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.StdCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void Sleep(uint dwMilliseconds);
 
     /// <summary>
@@ -899,19 +899,19 @@ unsafe internal static partial class Module1
     /// Characters outside the current code page are therefore replaced.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void LogError(string message, Exception exception);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void LogMessage(string message);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void FlushLog();
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void ChainException(Exception first, Exception second);
 
     /// <summary>
@@ -920,24 +920,24 @@ unsafe internal static partial class Module1
     /// and the callback would then jump into freed code.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void RegisterHandler(EventHandler handler);
 
     /// <summary>
     /// _cexit runs the native exit-time cleanup without ending the process.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void _cexit();
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
 
     /// <summary>
     /// terminate ends the process and does not return.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("", EntryPoint = "", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+    [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void terminate();
 }

@@ -27,8 +27,9 @@ namespace std
     [Microsoft.VisualC.MiscellaneousBits(64)]
     [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
-    internal struct OwnedBuffer
+    internal unsafe struct OwnedBuffer
     {
+        public RenvavioXMLLoadData** _Myfirst, _Mylast, _Myend;
         [System.Runtime.CompilerServices.SpecialName()]
         public static unsafe void CopyFrom(std.OwnedBuffer* a, std.OwnedBuffer* f)
         {
@@ -48,7 +49,7 @@ namespace std
                 // After the pointer is freed, all three words are zeroed, so a repeated Release
                 // sees zero and does not free it a second time. The word at offset 0 is left as it
                 // was.
-                Module1.delete(data);
+                Module1.delete((void*)data);
             }
             *((System.Int32*)(((System.IntPtr)(a)) + 4)) = 0; *((System.Int32*)(((System.IntPtr)(a)) + 8)) = 0; *((System.Int32*)(((System.IntPtr)(a)) + 12)) = 0;
         }
