@@ -19,7 +19,6 @@ unsafe internal static partial class Module1
     internal static app.BaseGame* TheGame => g_objMgr;
     internal static app.BaseGame* bmr => g_objMgr;
 
-
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void dkc(std.MapList.const_iterator* iterator);
@@ -183,22 +182,6 @@ unsafe internal static partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void CopyOwnedBuffer(std.OwnedBuffer* instance, std.OwnedBuffer* other);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern RenvavioApp* InitRenvavioApp(RenvavioApp* memory, int width, int height, bool fullscreen);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.EventMouseMove* InitEventMouseMove(app.EventMouseMove* memory, int x, int y, int buttons);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void AddEvent(app.BaseEvent* evt);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern RenvavioCamera* CamGetCam(app.BaseGame* game);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]

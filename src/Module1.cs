@@ -108,7 +108,7 @@ unsafe internal static partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.BaseCamera* CreateCamera(app.BaseCamera* instance);
+    public static partial app.BaseCamera* CreateCamera(app.BaseCamera* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -120,11 +120,11 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void SetCameraZoom(app.BaseCamera* instance, float zoom);
+    public static partial void SetCameraZoom(app.BaseCamera* instance, float zoom);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void SetCameraRotation(app.BaseCamera* instance, float rotation);
+    public static partial void SetCameraRotation(app.BaseCamera* instance, float rotation);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -285,11 +285,11 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void DisposeEvent(app.BaseEvent* instance);
+    public static partial void DisposeEvent(app.BaseEvent* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.BaseGame* CreateGame(app.BaseGame* instance);
+    public static partial app.BaseGame* CreateGame(app.BaseGame* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -297,18 +297,18 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void SetGameCamera(app.BaseGame* instance, app.BaseCamera* camera);
+    public static partial void SetGameCamera(app.BaseGame* instance, app.BaseCamera* camera);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.BaseCamera* GetGameCamera(app.BaseGame* instance);
+    public static partial app.BaseCamera* GetGameCamera(app.BaseGame* instance);
 
     /// <summary>
     /// The U1 marshaling on fullscreen sends a single byte to match a native bool parameter.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.BaseApp* CreateApp(app.BaseApp* instance, int width, int height, [MarshalAs(UnmanagedType.U1)] bool fullscreen);
+    public static partial app.BaseApp* CreateApp(app.BaseApp* instance, int width, int height, [MarshalAs(UnmanagedType.U1)] bool fullscreen);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -316,7 +316,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void UpdateApp(app.BaseApp* instance);
+    public static partial void UpdateApp(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -356,7 +356,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern common.BaseThread* CreateThread(common.BaseThread* instance);
+    public static partial common.BaseThread* CreateThread(common.BaseThread* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -849,23 +849,23 @@ unsafe internal static partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void SetAppWindow(app.BaseApp* instance, HWND__* hWnd, int nWidth, int nHeight);
+    public static partial void SetAppWindow(app.BaseApp* instance, HWND__* hWnd, int nWidth, int nHeight);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern int GetAppState(app.BaseApp* instance);
+    public static partial int GetAppState(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void StartApp(app.BaseApp* instance);
+    public static partial void StartApp(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void StopApp(app.BaseApp* instance);
+    public static partial void StopApp(app.BaseApp* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void ResumeThread(common.BaseThread* instance);
+    public static partial void ResumeThread(common.BaseThread* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
