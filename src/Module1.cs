@@ -71,8 +71,7 @@ unsafe internal static partial class Module1
     public static extern std.cn* ConcatStringWithBytes(std.cn* result, sbyte* text);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern void DisposeString(std.cn* instance);
+    public static partial void DisposeString(std.cn* instance);
 
     /// <summary>
     /// The returned buffer points into the string's own storage. It is valid only until that string
@@ -231,8 +230,7 @@ unsafe internal static partial class Module1
     public static extern void DisposeStringBuilder(std.dc* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.cn* InitString(std.cn* instance);
+    public static partial std.cn* InitString(std.cn* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
@@ -259,8 +257,7 @@ unsafe internal static partial class Module1
     public static extern void SetStringBuilderValue(std.dc* instance, std.cn* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern sbyte* GetCStr(std.cn* instance);
+    public static partial sbyte* GetCStr(std.cn* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
@@ -406,7 +403,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.HeightMap* LoadHeightMap(app.HeightMap* instance, std.cn* path);
+    public static partial app.HeightMap* LoadHeightMap(app.HeightMap* instance, std.cn* path);
 
     /// <summary>
     /// The sampled results are written into output, which the caller owns.
@@ -420,15 +417,15 @@ unsafe internal static partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern float GetHeightAt(app.HeightMap* instance, int x, int y);
+    public static partial float GetHeightAt(app.HeightMap* instance, int x, int y);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern double GetHeightMapMin(app.HeightMap* instance);
+    public static partial double GetHeightMapMin(app.HeightMap* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern double GetHeightMapMax(app.HeightMap* instance);
+    public static partial double GetHeightMapMax(app.HeightMap* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -708,8 +705,7 @@ unsafe internal static partial class Module1
     public static extern void SetMatrixScale(math.Mat4x4* instance, math.Vector3D* scale);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.cn* AppendBytes(std.cn* instance, sbyte* text);
+    public static partial std.cn* AppendBytes(std.cn* instance, sbyte* text);
 
     /// <summary>
     /// The returned int identifies the spawned effect. StopParticles and SetParticleTransform take
@@ -757,7 +753,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern double GetHeightMapScale(app.HeightMap* instance);
+    public static partial double GetHeightMapScale(app.HeightMap* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]

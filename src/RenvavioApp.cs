@@ -6,7 +6,7 @@ internal partial class Module1
   /// <summary>
   /// The RenvavioApp constructor, in the 40 bytes that Interface.Init allocates: the BaseApp part,
   /// then the main thread (created, not started), the state and the window flag. It creates the
-  /// game, published as g_objMgr, the event manager and the game's camera.
+  /// game, published as g_objMgr, the event manager, the game's camera and its height map.
   /// </summary>
   internal static unsafe RenvavioApp* InitRenvavioApp(RenvavioApp* memory, int width, int height, bool fullscreen)
   {
@@ -24,6 +24,14 @@ internal partial class Module1
     // The orbit distance the camera starts with.
     camera->radius = 10f;
     SetGameCamera(g_objMgr, (app.BaseCamera*)camera);
+    std.cn path;
+    InitString(&path);
+    fixed (byte* file = System.Text.Encoding.UTF8.GetBytes(System.IO.Path.Combine(System.AppContext.BaseDirectory, "data", "heightmap.txt") + "\0"))
+    {
+      AppendBytes(&path, (sbyte*)file);
+    }
+    SetHeightMap(g_objMgr, LoadHeightMap((app.HeightMap*)AllocateMemory((uint)sizeof(app.HeightMap)), &path));
+    DisposeString(&path);
     return memory;
   }
 

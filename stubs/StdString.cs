@@ -1,0 +1,37 @@
+// Stand-in for the C++ runtime's std::string functions that the jobs call. A std.cn keeps its
+// 28 bytes; here it holds a pointer at offset 0 to its own null-terminated bytes, and the length
+// as an int at offset 8.
+using System.Runtime.InteropServices;
+
+unsafe internal static partial class Module1
+{
+    public static partial std.cn* InitString(std.cn* instance)
+    {
+        *(sbyte**)instance = (sbyte*)NativeMemory.AllocZeroed(1);
+        *(int*)((byte*)instance + 8) = 0;
+        return instance;
+    }
+
+    public static partial std.cn* AppendBytes(std.cn* instance, sbyte* text)
+    {
+        int length = *(int*)((byte*)instance + 8);
+        int added = MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)text).Length;
+        sbyte* buffer = (sbyte*)NativeMemory.Realloc(*(sbyte**)instance, (nuint)(length + added + 1));
+        NativeMemory.Copy(text, buffer + length, (nuint)added + 1);
+        *(sbyte**)instance = buffer;
+        *(int*)((byte*)instance + 8) = length + added;
+        return instance;
+    }
+
+    public static partial sbyte* GetCStr(std.cn* instance)
+    {
+        return *(sbyte**)instance;
+    }
+
+    public static partial void DisposeString(std.cn* instance)
+    {
+        NativeMemory.Free(*(sbyte**)instance);
+        *(sbyte**)instance = null;
+        *(int*)((byte*)instance + 8) = 0;
+    }
+}
