@@ -185,14 +185,6 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void CamSetRadius(RenvavioCamera* camera, float radius);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void CancelFollow(RenvavioCamera* camera);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern RenvavioXMLLoadData* GetLoadDataFromLua(lua_State* L);
 
     [SuppressUnmanagedCodeSecurity]

@@ -35,11 +35,6 @@ internal partial class Module1
     return memory;
   }
 
-  internal static unsafe RenvavioCamera* CamGetCam(app.BaseGame* game)
-  {
-    return (RenvavioCamera*)GetGameCamera(game);
-  }
-
   /// <summary>
   /// The body of the app's main thread. It reaches the app through g_gameApp and, while the app
   /// runs, hands the queued events on every few milliseconds.
