@@ -182,16 +182,4 @@ unsafe internal static partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
     public static extern void CopyOwnedBuffer(std.OwnedBuffer* instance, std.OwnedBuffer* other);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern RenvavioXMLLoadData* GetLoadDataFromLua(lua_State* L);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern RenvavioSkinnedObj* ddt(RenvavioSkinnedObj* memory, std.ElementPtr* name);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void ddx(RenvavioSkinnedObj* obj, RenvavioXMLLoadData* data);
 }

@@ -398,8 +398,7 @@ unsafe internal static partial class Module1
     public static extern std.cu* WriteValue(std.cu* stream, float* value);
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern void CopyString(std.cn* instance, std.cn* source);
+    public static partial void CopyString(std.cn* instance, std.cn* source);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -429,7 +428,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern uint GetObjectId(app.BaseGame* instance, app.IObject* gameObject);
+    public static partial uint GetObjectId(app.BaseGame* instance, app.IObject* gameObject);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -761,7 +760,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.IObject* GetGameObject(app.BaseGame* instance, uint index);
+    public static partial app.IObject* GetGameObject(app.BaseGame* instance, uint index);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -814,7 +813,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void RemoveGameObject(app.BaseGame* instance, app.IObject* gameObject);
+    public static partial void RemoveGameObject(app.BaseGame* instance, app.IObject* gameObject);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Runtime.InteropServices;
 
 internal partial class Module1
@@ -6,7 +8,8 @@ internal partial class Module1
   /// <summary>
   /// The RenvavioApp constructor, in the 40 bytes that Interface.Init allocates: the BaseApp part,
   /// then the main thread (created, not started), the state and the window flag. It creates the
-  /// game, published as g_objMgr, the event manager, the game's camera and its height map.
+  /// game, published as g_objMgr, the event manager, the game's camera and its height map, then
+  /// the app's Lua state, which runs the level script that loads the game's objects.
   /// </summary>
   internal static unsafe RenvavioApp* InitRenvavioApp(RenvavioApp* memory, int width, int height, bool fullscreen)
   {
@@ -25,14 +28,31 @@ internal partial class Module1
     camera->radius = 10f;
     SetGameCamera(g_objMgr, (app.BaseCamera*)camera);
     std.cn path;
-    InitString(&path);
-    fixed (byte* file = System.Text.Encoding.UTF8.GetBytes(System.IO.Path.Combine(System.AppContext.BaseDirectory, "data", "heightmap.txt") + "\0"))
-    {
-      AppendBytes(&path, (sbyte*)file);
-    }
+    AppendText(InitString(&path), Path.Combine(AppContext.BaseDirectory, "data", "heightmap.txt"));
     SetHeightMap(g_objMgr, LoadHeightMap((app.HeightMap*)AllocateMemory((uint)sizeof(app.HeightMap)), &path));
     DisposeString(&path);
+    var lua = new KeraLua.Lua();
+    bmv = (app.Lua*)AllocateMemory((uint)sizeof(app.Lua));
+    bmv->state = GCHandle.ToIntPtr(GCHandle.Alloc(lua));
+    lua.Register("LoadSkinnedObjects", LoadSkinnedObjectsFunction);
+    lua.Register("LoadPlayer", LoadPlayerFunction);
+    if (lua.DoFile(Path.Combine(AppContext.BaseDirectory, "data", "level.lua")))
+    {
+      throw new InvalidOperationException(lua.ToString(-1));
+    }
     return memory;
+  }
+
+  // The Lua functions that the level script calls; they live as long as the app.
+  static readonly unsafe KeraLua.LuaFunction LoadSkinnedObjectsFunction = L => LoadSkinnedObjects((lua_State*)L);
+  static readonly unsafe KeraLua.LuaFunction LoadPlayerFunction = L => LoadPlayer((lua_State*)L);
+
+  internal static unsafe std.cn* AppendText(std.cn* instance, string text)
+  {
+    fixed (byte* bytes = System.Text.Encoding.UTF8.GetBytes(text + "\0"))
+    {
+      return AppendBytes(instance, (sbyte*)bytes);
+    }
   }
 
   /// <summary>

@@ -34,4 +34,10 @@ unsafe internal static partial class Module1
         *(sbyte**)instance = null;
         *(int*)((byte*)instance + 8) = 0;
     }
+
+    public static partial void CopyString(std.cn* instance, std.cn* source)
+    {
+        InitString(instance);
+        AppendBytes(instance, GetCStr(source));
+    }
 }

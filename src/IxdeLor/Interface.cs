@@ -84,6 +84,15 @@ namespace IxdeLor
             Module1.StopApp((app.BaseApp*)Module1.g_gameApp);
         }
 
+        /// <summary>
+        /// Selects the game's object at index for DeleteSelected; past the last object nothing is
+        /// selected.
+        /// </summary>
+        public unsafe void Select(uint index)
+        {
+            selected_ = Module1.GetGameObject(Module1.g_objMgr, index);
+        }
+
         public unsafe void DeleteSelected()
         {
             app.IObject* MyObj = selected_;

@@ -1,0 +1,4 @@
+LoadSkinnedObjects("tree")
+LoadSkinnedObjects("rock")
+LoadSkinnedObjects("house")
+LoadPlayer("player")

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace IxdeLor.Tests
+{
+    public unsafe class ObjectTests
+    {
+        static List<string> Names()
+        {
+            var names = new List<string>();
+            app.IObject* obj;
+            for (uint i = 0; (obj = Module1.GetGameObject(Module1.g_objMgr, i)) != null; i++)
+            {
+                names.Add(new string(Module1.GetCStr((std.cn*)Module1.GetObjectDataPtr(obj))));
+            }
+            return names;
+        }
+
+        [Fact]
+        public void TheLevelScriptLoadsItsObjectsInOrder()
+        {
+            EngineTests.Start();
+            Assert.Equal(new[] { "tree", "rock", "house" }, Names());
+        }
+
+        [Fact]
+        public void DeleteSelectedRemovesOnlyTheSelectedObjectOnce()
+        {
+            var editor = EngineTests.Start();
+            editor.Select(1);
+            editor.DeleteSelected();
+            Assert.Equal(new[] { "tree", "house" }, Names());
+            editor.DeleteSelected();
+            Assert.Equal(new[] { "tree", "house" }, Names());
+        }
+
+        [Fact]
+        public void SelectingPastTheLastObjectDeletesNothing()
+        {
+            var editor = EngineTests.Start();
+            editor.Select(3);
+            editor.DeleteSelected();
+            Assert.Equal(new[] { "tree", "rock", "house" }, Names());
+        }
+    }
+}
