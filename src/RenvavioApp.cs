@@ -56,17 +56,18 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// The body of the app's main thread. It reaches the app through g_gameApp and, while the app
-  /// runs, hands the queued events on every few milliseconds.
+  /// The body of the app's main thread. It reaches its app through g_gameApp, as it stands when the
+  /// thread starts, and, while that app runs, hands the queued events on every few milliseconds.
   /// </summary>
   internal static unsafe void RunMainLoop()
   {
-    g_gameApp->thread_id = System.Environment.CurrentManagedThreadId;
+    RenvavioApp* gameApp = g_gameApp;
+    gameApp->thread_id = System.Environment.CurrentManagedThreadId;
     while (true)
     {
-      if (GetAppState((app.BaseApp*)g_gameApp) == 1)
+      if (GetAppState((app.BaseApp*)gameApp) == 1)
       {
-        UpdateApp((app.BaseApp*)g_gameApp);
+        UpdateApp((app.BaseApp*)gameApp);
       }
       System.Threading.Thread.Sleep(5);
     }
