@@ -24,6 +24,16 @@ namespace IxdeLor.Tests
         }
 
         [Fact]
+        public void EachObjectIsRegisteredOnceWithTheNextId()
+        {
+            EngineTests.Start();
+            app.IObject* first = Module1.GetGameObject(Module1.g_objMgr, 0);
+            app.IObject* last = Module1.GetGameObject(Module1.g_objMgr, 2);
+            Assert.Equal(Module1.GetObjectId(Module1.g_objMgr, first) + 2, Module1.GetObjectId(Module1.g_objMgr, last));
+            Assert.Equal(3, Names().Count);
+        }
+
+        [Fact]
         public void DeleteSelectedRemovesOnlyTheSelectedObjectOnce()
         {
             var editor = EngineTests.Start();
