@@ -176,8 +176,8 @@ internal partial class Module1
         std.MapList.const_iterator* iterator)
     {
         iterator->_Mycont = self;
-        // The begin iterator is positioned at the head node.
-        iterator->_Ptr = self->_Myhead;
+        // The begin iterator is positioned at the leftmost node, which the head's left link holds.
+        iterator->_Ptr = self->_Myhead->_Left;
         return iterator;
     }
 
@@ -188,7 +188,7 @@ internal partial class Module1
         // compared.
         if (_Mycont == null || _Mycont != _Right->_Mycont)
             _invalid_parameter_noinfo();
-        return self->_Ptr != _Right->_Ptr;
+        return self->_Ptr == _Right->_Ptr;
     }
 
     internal static unsafe std.NodeLink* GetHeadPointer(boost.NodeHeadHolder* self)
@@ -238,7 +238,7 @@ internal partial class Module1
         var _Mycont = self->_Mycont;
         if (_Mycont == null || _Mycont != _Right->_Mycont)
             _invalid_parameter_noinfo();
-        return (self->_Ptr) == (_Right->_Ptr);
+        return (self->_Ptr) != (_Right->_Ptr);
     }
 
     internal static unsafe std.MapListTree._Node* GetIteratorNode(std.MapList.const_iterator* self)
@@ -259,12 +259,12 @@ internal partial class Module1
 
     internal static unsafe std.MapListTree._Node** GetRightLink(std.MapListTree._Node* _Pnode)
     {
-        return &_Pnode->_Parent;
+        return &_Pnode->_Right;
     }
 
     internal static unsafe std.MapListTree._Node** GetParentLink(std.MapListTree._Node* _Pnode)
     {
-        return &_Pnode->_Right;
+        return &_Pnode->_Parent;
     }
 
     internal static unsafe std.KeyValuePair* GetNodeStorage(std.MapListTree._Node* _Pnode)
@@ -320,7 +320,7 @@ internal partial class Module1
             if (container == 0u || container != *(uint*)_Right)
                 _invalid_parameter_noinfo();
         }
-        return self->_Ptr != _Right->_Ptr;
+        return self->_Ptr == _Right->_Ptr;
     }
 
     internal static unsafe common.XMLNode* GetXmlRoot(boost.XmlNodeHolder* self)
@@ -477,7 +477,7 @@ internal partial class Module1
         std.MapSet.const_iterator* iterator)
     {
         iterator->_Mycont = self;
-        iterator->_Ptr = self->_Myhead;
+        iterator->_Ptr = self->_Myhead->_Left;
         return iterator;
     }
 
@@ -770,14 +770,16 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         // One byte offset serves both vectors since both use 28-byte elements. Index 3 gives 84.
         int offset = (int)i * 28;
-        AppendString((std.cn*)((byte*)files->_Myfirst + offset), (std.cn*)file);
+        DisposeString((std.cn*)((byte*)files->_Myfirst + offset));
+        CopyString((std.cn*)((byte*)files->_Myfirst + offset), (std.cn*)file);
 
         std.VectorBuffer* ids = (std.VectorBuffer*)((byte*)self + 48);
         var idsFirst = ids->_Myfirst;
         // If this check fails, the file entry has already been changed.
         if (idsFirst == null || i >= (uint)(((byte*)ids->_Mylast - (byte*)idsFirst) / 28))
             _invalid_parameter_noinfo();
-        AppendString((std.cn*)((byte*)ids->_Myfirst + offset), (std.cn*)id);
+        DisposeString((std.cn*)((byte*)ids->_Myfirst + offset));
+        CopyString((std.cn*)((byte*)ids->_Myfirst + offset), (std.cn*)id);
     }
 
     internal static unsafe uint GetXmlReferenceCount(RenvavioXMLReference* self)
@@ -1123,7 +1125,7 @@ internal partial class Module1
         }
         else
         {
-            count = (int)((byte*)self->_Myend - (byte*)first) / 12;
+            count = (int)((byte*)self->_Mylast - (byte*)first) / 12;
         }
         return (uint)count;
     }
@@ -1190,7 +1192,7 @@ internal partial class Module1
         }
         else
         {
-            count = (int)(self->_Myend - first);
+            count = (int)(self->_Mylast - first);
         }
         return (uint)count;
     }

@@ -686,7 +686,8 @@ internal partial class Module1
 
   internal unsafe static void SetXmlNodeName(common.XMLNode* node, std.ElementPtr* name)
   {
-    AppendString((std.cn*)node, (std.cn*)name);
+    DisposeString((std.cn*)node);
+    CopyString((std.cn*)node, (std.cn*)name);
   }
   //----
 

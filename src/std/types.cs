@@ -147,7 +147,7 @@ namespace std
     [NativeCppClass] internal unsafe struct BufferIterator { public VectorBuffer12* _Mycont; public math.Vector3D* _Ptr; }
     [NativeCppClass] internal unsafe struct VectorIteratorPair { public void* _Mycont; public ElementPtr* _Ptr; }
     [NativeCppClass] internal unsafe struct ConstVectorIterator { public void* _Mycont; public ElementPtr* _Ptr; }
-    [NativeCppClass] internal unsafe struct ResultIterator { public void* _Ptr; }
+    [NativeCppClass] internal unsafe struct ResultIterator { public void* _Mycont; public void* _Ptr; }
     [NativeCppClass] internal unsafe struct VectorIterator { public math.Vector3D* value; }
     [NativeCppClass] internal unsafe struct FixedPointIterator { public math.FixedPoint3D* value; }
     [NativeCppClass] internal unsafe struct IndexList { public void* _Myhead; public uint _Mysize; }
@@ -171,7 +171,7 @@ namespace std
     }
     [NativeCppClass] internal struct MapSetTree
     {
-        [NativeCppClass] internal struct _Node { public ValueHolder _Myval; }
+        [NativeCppClass] internal unsafe struct _Node { public _Node* _Left, _Parent, _Right; public ValueHolder _Myval; }
     }
     [NativeCppClass] internal struct GameIndexTree
     {
