@@ -68,19 +68,16 @@ namespace IxdeLor.Tests
             ids->_Myfirst = (std.ElementPtr*)id;
             ids->_Mylast = (std.ElementPtr*)((byte*)id + 28);
             std.cn newFile, newId;
-            fixed (byte* old = "old\0"u8, fileText = "level.xml\0"u8, idText = "tree\0"u8)
-            {
-                Module1.AppendBytes(Module1.InitString(file), (sbyte*)old);
-                Module1.AppendBytes(Module1.InitString(id), (sbyte*)old);
-                Module1.AppendBytes(Module1.InitString(&newFile), (sbyte*)fileText);
-                Module1.AppendBytes(Module1.InitString(&newId), (sbyte*)idText);
-            }
+            Module1.AppendText(Module1.InitString(file), "old");
+            Module1.AppendText(Module1.InitString(id), "old");
+            Module1.AppendText(Module1.InitString(&newFile), "level.xml");
+            Module1.AppendText(Module1.InitString(&newId), "tree");
             Module1.SetXmlReferenceAt((RenvavioXMLReference*)reference, 0, (std.ElementPtr*)&newFile, (std.ElementPtr*)&newId);
-            Assert.Equal("level.xml", Marshal.PtrToStringUTF8((nint)Module1.GetCStr(file)));
-            Assert.Equal("tree", Marshal.PtrToStringUTF8((nint)Module1.GetCStr(id)));
+            Assert.Equal("level.xml", new string(Module1.GetCStr(file)));
+            Assert.Equal("tree", new string(Module1.GetCStr(id)));
 
             Module1.SetXmlNodeName((common.XMLNode*)file, (std.ElementPtr*)&newId);
-            Assert.Equal("tree", Marshal.PtrToStringUTF8((nint)Module1.GetCStr(file)));
+            Assert.Equal("tree", new string(Module1.GetCStr(file)));
         }
     }
 }
