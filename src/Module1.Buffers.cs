@@ -455,7 +455,7 @@ internal partial class Module1
 
     internal static unsafe app.BaseGame* GetGame(app.BaseApp* self)
     {
-        return TheGame;
+        return g_objMgr;
     }
 
     internal static unsafe app.DataManager* GetDataManager(app.BaseApp* self)

@@ -63,7 +63,7 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe std.cz* AssignCz(std.cz* target, std.cz* source)
   {
-    bos((std.ax*)target, (std.ax*)source);
+    AssignAx((std.ax*)target, (std.ax*)source);
     return target;
   }
 
@@ -97,7 +97,7 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe std.dd* AssignDd(std.dd* target, std.dd* source)
   {
-    bpb((std.az*)target, (std.az*)source);
+    AssignAz((std.az*)target, (std.az*)source);
     return target;
   }
 
@@ -253,15 +253,15 @@ internal partial class Module1
     }
     // 357913941 is the largest element count whose byte size, at 12 bytes per element, still fits
     // in 32 bits. 4294967295 / 12 = 357913941.25, so one more element would wrap the size. Larger
-    // requests go to brp before anything is allocated.
+    // requests go to ThrowVector3DVectorTooLong before anything is allocated.
     if (357913941u < _Capacity)
     {
-      brp();
+      ThrowVector3DVectorTooLong();
     }
     // After allocation, first and last both point at the buffer, so the size is 0. The
     // end-of-storage pointer is placed capacity * 12 bytes further on. For example, a capacity of
     // 4 from 0x1000 puts the end at 0x1030.
-    math.Vector3D* buffer = brr((std.hb*)vector, _Capacity);
+    math.Vector3D* buffer = AllocateVector3Ds((std.hb*)vector, _Capacity);
     *(int*)((byte*)vector + 4) = (int)buffer;
     *(int*)((byte*)vector + 8) = (int)buffer;
     *(int*)((byte*)vector + 12) = (int)_Capacity * 12 + (int)buffer;
@@ -362,12 +362,12 @@ internal partial class Module1
       return false;
     }
     // Uses the same 357913941 limit as the Vector3D storage because FixedPoint3D elements are also
-    // 12 bytes apart. Oversized requests go to bru.
+    // 12 bytes apart. Oversized requests go to ThrowFixedPointVectorTooLong.
     if (357913941u < _Capacity)
     {
-      bru();
+      ThrowFixedPointVectorTooLong();
     }
-    math.FixedPoint3D* buffer = brw((std.hd*)vector, _Capacity);
+    math.FixedPoint3D* buffer = AllocateFixedPoints((std.hd*)vector, _Capacity);
     *(int*)((byte*)vector + 4) = (int)buffer;
     *(int*)((byte*)vector + 8) = (int)buffer;
     *(int*)((byte*)vector + 12) = (int)_Capacity * 12 + (int)buffer;
@@ -873,8 +873,8 @@ internal partial class Module1
     std.kb._Node* node = _Rootnode;
     if (*(sbyte*)((byte*)_Rootnode + 49) == 0)
     {
-      // The allocator object sits one byte into the list, and bun receives it together with the
-      // node just before the node memory is released.
+      // The allocator object sits one byte into the list, and DestroyListNodeValue receives it
+      // together with the node just before the node memory is released.
       std.ax* allocator = (std.ax*)((byte*)list + 1);
       do
       {
@@ -882,7 +882,7 @@ internal partial class Module1
         // The left child is read before the current node is freed, because its memory cannot be
         // touched after delete.
         node = (std.kb._Node*)(*(int*)node);
-        bun((std.qu*)allocator, _Rootnode);
+        DestroyListNodeValue((std.qu*)allocator, _Rootnode);
         delete((void*)_Rootnode);
         _Rootnode = node;
       }
@@ -963,9 +963,10 @@ internal partial class Module1
       do
       {
         ClearMapNodes(map, (std.ra._Node*)(*(int*)((byte*)node + 8)));
-        // The left child must be read here, before bus and delete release the node.
+        // The left child must be read here, before DestroyMapNodeValue and delete release the
+        // node.
         node = (std.ra._Node*)(*(int*)node);
-        bus((std.rc*)allocator, _Rootnode);
+        DestroyMapNodeValue((std.rc*)allocator, _Rootnode);
         delete((void*)_Rootnode);
         _Rootnode = node;
       }
@@ -1028,7 +1029,7 @@ internal partial class Module1
 
   internal static unsafe std.ax.iterator* IncrementListIterator(std.ax.iterator* iterator)
   {
-    bvi((std.ax.const_iterator*)iterator);
+    IncrementAxIterator((std.ax.const_iterator*)iterator);
     return iterator;
   }
 
@@ -1044,7 +1045,7 @@ internal partial class Module1
 
   internal static unsafe std.az.iterator* IncrementMapIterator(std.az.iterator* iterator)
   {
-    bvj((std.az.const_iterator*)iterator);
+    IncrementAzIterator((std.az.const_iterator*)iterator);
     return iterator;
   }
 
@@ -1073,13 +1074,13 @@ internal partial class Module1
 
   internal static unsafe std.ax.const_iterator* IncrementConstListIterator(std.ax.const_iterator* iterator)
   {
-    bvi(iterator);
+    IncrementAxIterator(iterator);
     return iterator;
   }
 
   internal static unsafe std.az.const_iterator* IncrementConstMapIterator(std.az.const_iterator* iterator)
   {
-    bvj(iterator);
+    IncrementAzIterator(iterator);
     return iterator;
   }
 
@@ -1200,7 +1201,7 @@ internal partial class Module1
   [SpecialName]
   internal static unsafe boost.Triple* AssignBoostZv(boost.Triple* target, boost.Triple* source)
   {
-    bws((boost.zx*)target, (boost.zx*)source);
+    AssignZx((boost.zx*)target, (boost.zx*)source);
     return target;
   }
 
@@ -1237,7 +1238,7 @@ internal partial class Module1
 
   internal static unsafe boost.Triple* InitBoostZv(boost.Triple* self, boost._bi.cb binder, int unused)
   {
-    bxn((boost.zx*)self, binder, 0);
+    InitZx((boost.zx*)self, binder, 0);
     return self;
   }
 

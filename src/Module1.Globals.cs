@@ -4,44 +4,38 @@ using System.Security;
 
 unsafe internal static partial class Module1
 {
-    internal static app.Lua* bmv;
-    internal static phy.PhysEngine* bmw;
-    internal static gfx.AnimSystem* bmx;
+    internal static app.Lua* TheLua;
+    internal static phy.PhysEngine* ThePhysEngine;
+    internal static gfx.AnimSystem* TheAnimSystem;
     internal static gfx.GfxEngine* TheGraphicsEngine;
     internal static app.DataManager* TheDataManager;
     internal static app.EventManager* TheEventManager;
     internal static RenvavioApp* g_gameApp;
-
-    /// <summary>
-    /// The game. TheGame and bmr are the same game under the names other code reads it by.
-    /// </summary>
     internal static app.BaseGame* g_objMgr;
-    internal static app.BaseGame* TheGame => g_objMgr;
-    internal static app.BaseGame* bmr => g_objMgr;
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void dkc(std.MapList.const_iterator* iterator);
+    public static extern void IncrementMapListIteratorAlt(std.MapList.const_iterator* iterator);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void diy(std.akx.const_iterator* iterator);
+    public static extern void IncrementAkxIterator(std.akx.const_iterator* iterator);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void dix(std.akx.const_iterator* iterator);
+    public static extern void DecrementAkxIterator(std.akx.const_iterator* iterator);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void dfr(std.MapList.const_iterator* iterator);
+    public static extern void IncrementMapListIterator(std.MapList.const_iterator* iterator);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bvj(std.az.const_iterator* iterator);
+    public static extern void IncrementAzIterator(std.az.const_iterator* iterator);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bvi(std.ax.const_iterator* iterator);
+    public static extern void IncrementAxIterator(std.ax.const_iterator* iterator);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -57,71 +51,71 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void div(std.all* allocator, std.alg._Node* _Ptr);
+    public static extern void DestroyAkxNodeValue(std.all* allocator, std.alg._Node* _Ptr);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.alg._Node* dhs(std.akx* instance, std.ElementPtr* _Keyval);
+    public static extern std.alg._Node* FindAkxNode(std.akx* instance, std.ElementPtr* _Keyval);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void dgx(std.ald.const_iterator* iterator);
+    public static extern void IncrementAldIterator(std.ald.const_iterator* iterator);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern BuildingPiece* czd(std.NativeRecord8* allocator, uint count);
+    public static extern BuildingPiece* AllocatePieces(std.NativeRecord8* allocator, uint count);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void czb();
+    public static extern void ThrowPieceVectorTooLong();
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void cxt(phy.PhysObject* instance);
+    public static extern void DestroyPhysObject(phy.PhysObject* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.ju._Node* cac(std.MapList* instance, std.ElementPtr* _Keyval);
+    public static extern std.ju._Node* FindJuNode(std.MapList* instance, std.ElementPtr* _Keyval);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bxn(boost.zx* instance, boost._bi.cb binder, int unused);
+    public static extern void InitZx(boost.zx* instance, boost._bi.cb binder, int unused);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bws(boost.zx* target, boost.zx* source);
+    public static extern void AssignZx(boost.zx* target, boost.zx* source);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bus(std.rc* allocator, std.ra._Node* _Ptr);
+    public static extern void DestroyMapNodeValue(std.rc* allocator, std.ra._Node* _Ptr);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bun(std.qu* allocator, std.kb._Node* _Ptr);
+    public static extern void DestroyListNodeValue(std.qu* allocator, std.kb._Node* _Ptr);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern math.FixedPoint3D* brw(std.hd* allocator, uint count);
+    public static extern math.FixedPoint3D* AllocateFixedPoints(std.hd* allocator, uint count);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bru();
+    public static extern void ThrowFixedPointVectorTooLong();
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern math.Vector3D* brr(std.hb* allocator, uint count);
+    public static extern math.Vector3D* AllocateVector3Ds(std.hb* allocator, uint count);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void brp();
+    public static extern void ThrowVector3DVectorTooLong();
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bpb(std.az* target, std.az* source);
+    public static extern void AssignAz(std.az* target, std.az* source);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void bos(std.ax* target, std.ax* source);
+    public static extern void AssignAx(std.ax* target, std.ax* source);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]

@@ -90,7 +90,7 @@ internal partial class Module1
 
   internal unsafe static app.Lua* GetLuaState(app.BaseApp* baseApp)
   {
-    return bmv;
+    return TheLua;
   }
   //----
 
@@ -99,14 +99,15 @@ internal partial class Module1
     RenvavioSkinnedObj* skinnedObj;
     RenvavioXMLLoadData* loadData = GetLoadDataFromLua(L);
     RenvavioSkinnedObj* memory = (RenvavioSkinnedObj*)AllocateMemory(92u);
-    // The flag is set only after construction returns. If ddt throws, the finally block frees the
-    // raw allocation, so the block is never leaked and never left half built.
+    // The flag is set only after construction returns. If InitRenvavioSkinnedObj throws, the
+    // finally block frees the raw allocation, so the block is never leaked and never left half
+    // built.
     bool constructed = false;
     try
     {
       if (memory != null)
       {
-        skinnedObj = ddt(memory, (std.ElementPtr*)((nint)loadData + 4));
+        skinnedObj = InitRenvavioSkinnedObj(memory, (std.ElementPtr*)((nint)loadData + 4));
       }
       else
       {
@@ -123,8 +124,8 @@ internal partial class Module1
     }
     // These steps run only after construction has succeeded. Once the flag is set the finally
     // block no longer owns the memory.
-    GetObjectId(bmr, (app.IObject*)skinnedObj);
-    ddx(skinnedObj, loadData);
+    GetObjectId(g_objMgr, (app.IObject*)skinnedObj);
+    LoadSkinnedObjModel(skinnedObj, loadData);
     return 1;
   }
   //----
@@ -200,7 +201,7 @@ internal partial class Module1
 
   internal unsafe static void* ReleasePhysObject(phy.PhysObject* physObject, uint flags)
   {
-    cxt(physObject);
+    DestroyPhysObject(physObject);
     if ((flags & 1) != 0)
     {
       delete((void*)physObject);
@@ -341,9 +342,9 @@ internal partial class Module1
     // still fits in 32 bits.
     if (_Capacity > 0x1FFFFFFF)
     {
-      czb();
+      ThrowPieceVectorTooLong();
     }
-    BuildingPiece* storage = czd((std.NativeRecord8*)vector, _Capacity);
+    BuildingPiece* storage = AllocatePieces((std.NativeRecord8*)vector, _Capacity);
     vector->_Myfirst = storage;
     // Last equals first, so the vector starts with size 0 and with capacity running up to _Myend.
     vector->_Mylast = storage;
@@ -566,7 +567,7 @@ internal partial class Module1
 
   internal unsafe static phy.PhysEngine* GetPhysEngine(app.BaseApp* baseApp)
   {
-    return bmw;
+    return ThePhysEngine;
   }
   //----
 
@@ -593,7 +594,7 @@ internal partial class Module1
 
   internal unsafe static gfx.AnimSystem* GetAnimSystem(app.BaseApp* baseApp)
   {
-    return bmx;
+    return TheAnimSystem;
   }
   //----
 
@@ -673,7 +674,7 @@ internal partial class Module1
 
   internal unsafe static app.HeightMap* GetHeightMapInstance()
   {
-    return *(app.HeightMap**)((nint)bmr + 8);
+    return *(app.HeightMap**)((nint)g_objMgr + 8);
   }
   //----
 
@@ -772,14 +773,14 @@ internal partial class Module1
 
   internal unsafe static std.MapList.iterator* IncrementListIterator2(std.MapList.iterator* iterator)
   {
-    dfr((std.MapList.const_iterator*)iterator);
+    IncrementMapListIterator((std.MapList.const_iterator*)iterator);
     return iterator;
   }
   //----
 
   internal unsafe static std.MapList.const_iterator* IncrementListConstIterator(std.MapList.const_iterator* iterator)
   {
-    dfr(iterator);
+    IncrementMapListIterator(iterator);
     return iterator;
   }
   //----
@@ -822,7 +823,7 @@ internal partial class Module1
 
   internal unsafe static std.ald.const_iterator* IncrementMapConstIterator(std.ald.const_iterator* iterator)
   {
-    dgx(iterator);
+    IncrementAldIterator(iterator);
     return iterator;
   }
   //----
@@ -869,7 +870,7 @@ internal partial class Module1
   {
     // The node found for _Keyval is stored first. The container is set only after the non-null
     // check on the map.
-    std.alg._Node* node = dhs(map, _Keyval);
+    std.alg._Node* node = FindAkxNode(map, _Keyval);
     *(int*)iterator = 0;
     *(std.alg._Node**)((nint)iterator + 4) = node;
     if (map == null)
@@ -1039,14 +1040,14 @@ internal partial class Module1
 
   internal unsafe static std.akx.iterator* IncrementMapIterator2(std.akx.iterator* iterator)
   {
-    diy((std.akx.const_iterator*)iterator);
+    IncrementAkxIterator((std.akx.const_iterator*)iterator);
     return iterator;
   }
   //----
 
   internal unsafe static std.akx.iterator* DecrementMapIterator(std.akx.iterator* iterator)
   {
-    dix((std.akx.const_iterator*)iterator);
+    DecrementAkxIterator((std.akx.const_iterator*)iterator);
     return iterator;
   }
   //----
@@ -1105,14 +1106,14 @@ internal partial class Module1
 
   internal unsafe static std.akx.const_iterator* IncrementMapConstIteratorAlt(std.akx.const_iterator* iterator)
   {
-    diy(iterator);
+    IncrementAkxIterator(iterator);
     return iterator;
   }
   //----
 
   internal unsafe static std.akx.const_iterator* DecrementMapConstIterator(std.akx.const_iterator* iterator)
   {
-    dix(iterator);
+    DecrementAkxIterator(iterator);
     return iterator;
   }
   //----
@@ -1149,8 +1150,8 @@ internal partial class Module1
         // The next link is read before the node is released and deleted, because the node's memory
         // cannot be read after delete.
         next = *(std.alg._Node**)next;
-        // div runs on each node before its storage is freed.
-        div((std.all*)allocator, _Rootnode);
+        // DestroyAkxNodeValue runs on each node before its storage is freed.
+        DestroyAkxNodeValue((std.all*)allocator, _Rootnode);
         delete((void*)_Rootnode);
         _Rootnode = next;
       }
@@ -1210,7 +1211,7 @@ internal partial class Module1
 
   internal unsafe static std.MapList.iterator* FindListIterator(std.MapList* list, std.MapList.iterator* iterator, std.ElementPtr* _Keyval)
   {
-    std.ju._Node* node = cac(list, _Keyval);
+    std.ju._Node* node = FindJuNode(list, _Keyval);
     *(int*)iterator = 0;
     *(std.ju._Node**)((nint)iterator + 4) = node;
     if (list == null)
@@ -1246,7 +1247,7 @@ internal partial class Module1
 
   internal unsafe static std.MapList.iterator* IncrementListIteratorAlt(std.MapList.iterator* iterator)
   {
-    dkc((std.MapList.const_iterator*)iterator);
+    IncrementMapListIteratorAlt((std.MapList.const_iterator*)iterator);
     return iterator;
   }
   //----
@@ -1267,7 +1268,7 @@ internal partial class Module1
 
   internal unsafe static std.MapList.const_iterator* IncrementListConstIteratorAlt(std.MapList.const_iterator* iterator)
   {
-    dkc(iterator);
+    IncrementMapListIteratorAlt(iterator);
     return iterator;
   }
   //----

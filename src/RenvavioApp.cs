@@ -32,8 +32,8 @@ internal partial class Module1
     SetHeightMap(g_objMgr, LoadHeightMap((app.HeightMap*)AllocateMemory((uint)sizeof(app.HeightMap)), &path));
     DisposeString(&path);
     var lua = new KeraLua.Lua();
-    bmv = (app.Lua*)AllocateMemory((uint)sizeof(app.Lua));
-    bmv->state = GCHandle.ToIntPtr(GCHandle.Alloc(lua));
+    TheLua = (app.Lua*)AllocateMemory((uint)sizeof(app.Lua));
+    TheLua->state = GCHandle.ToIntPtr(GCHandle.Alloc(lua));
     lua.Register("LoadSkinnedObjects", LoadSkinnedObjectsFunction);
     lua.Register("LoadPlayer", LoadPlayerFunction);
     if (lua.DoFile(Path.Combine(AppContext.BaseDirectory, "data", "level.lua")))

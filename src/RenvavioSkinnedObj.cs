@@ -16,7 +16,7 @@ internal partial class Module1
   /// The RenvavioSkinnedObj constructor, in the 92 bytes that LoadSkinnedObjects allocates: an
   /// app.IObject whose name, the std::string at offset 4, is a copy of name.
   /// </summary>
-  internal static unsafe RenvavioSkinnedObj* ddt(RenvavioSkinnedObj* memory, std.ElementPtr* name)
+  internal static unsafe RenvavioSkinnedObj* InitRenvavioSkinnedObj(RenvavioSkinnedObj* memory, std.ElementPtr* name)
   {
     *memory = default;
     CopyString((std.cn*)GetObjectDataPtr((app.IObject*)memory), (std.cn*)name);
