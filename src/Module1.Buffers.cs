@@ -196,19 +196,19 @@ internal partial class Module1
         return *(std.NodeLink**)self;
     }
 
-    internal static unsafe bool KeyEquals(std.KeyComparer* self, std.ElementPtr* _Left, std.ElementPtr* _Right)
+    internal static unsafe bool KeyEquals(std.KeyComparer* self, std.basic_string* _Left, std.basic_string* _Right)
     {
-        return StringsEqual((std.cn*)_Left, (std.cn*)_Right);
+        return StringsEqual((std.basic_string*)_Left, (std.basic_string*)_Right);
     }
 
-    internal static unsafe std.ElementPtr* GetNodeValue(std.MapListTree._Node* _Pnode)
+    internal static unsafe std.basic_string* GetNodeValue(std.MapListTree._Node* _Pnode)
     {
-        return (std.ElementPtr*)&_Pnode->_Myval;
+        return (std.basic_string*)&_Pnode->_Myval;
     }
 
     internal static unsafe std.MapList.const_iterator* FindMapIterator(std.MapList* self,
         std.MapList.const_iterator* iterator,
-        std.ElementPtr* _Keyval)
+        std.basic_string* _Keyval)
     {
         std.MapListTree._Node* node = FindListNode(self, _Keyval);
         // _Mycont stays null until self has passed the null check, so the iterator is bound to a
@@ -272,9 +272,9 @@ internal partial class Module1
         return &_Pnode->_Myval;
     }
 
-    internal static unsafe std.ElementPtr* AsKeyValue(std.KeyValuePair* _Val)
+    internal static unsafe std.basic_string* AsKeyValue(std.KeyValuePair* _Val)
     {
-        return (std.ElementPtr*)_Val;
+        return (std.basic_string*)_Val;
     }
 
     internal static unsafe sbyte* GetNodeFlag(std.MapListTree._Node* _Pnode)
@@ -341,14 +341,14 @@ internal partial class Module1
         return self->_Ptr == _Right->_Ptr;
     }
 
-    internal static unsafe std.ElementPtr* GetMapNodeValue(std.MapSetTree._Node* _Pnode)
+    internal static unsafe std.basic_string* GetMapNodeValue(std.MapSetTree._Node* _Pnode)
     {
-        return (std.ElementPtr*)&_Pnode->_Myval;
+        return (std.basic_string*)&_Pnode->_Myval;
     }
 
     internal static unsafe std.MapSet.iterator* FindMapIterator(std.MapSet* self,
         std.MapSet.iterator* iterator,
-        std.ElementPtr* _Keyval)
+        std.basic_string* _Keyval)
     {
         std.MapSetTree._Node* node = FindMapNode(self, _Keyval);
         // _Mycont stays null until self has passed the null check.
@@ -360,9 +360,9 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe std.ElementPtr* AsValue(std.ValueHolder* _Val)
+    internal static unsafe std.basic_string* AsValue(std.ValueHolder* _Val)
     {
-        return (std.ElementPtr*)_Val;
+        return (std.basic_string*)_Val;
     }
 
     internal static unsafe void HashCombineSeed(uint* seed, sbyte* v)
@@ -448,7 +448,7 @@ internal partial class Module1
         return self->heightMap;
     }
 
-    internal static unsafe std.ElementPtr* GetDataValue(app.BaseData* self)
+    internal static unsafe std.basic_string* GetDataValue(app.BaseData* self)
     {
         return &self->path;
     }
@@ -563,22 +563,22 @@ internal partial class Module1
         // fits in a uint, so the byte size at the end pointer cannot wrap.
         if (_Capacity > 153391689)
             ThrowVectorTooLong();
-        std.ElementPtr* elements = AllocateVectorElements((std.BufferAllocator*)self, _Capacity);
+        std.basic_string* elements = AllocateVectorElements((std.BufferAllocator*)self, _Capacity);
         self->_Myfirst = elements;
         self->_Mylast = elements;
         // The end pointer is counted in bytes at 28 per element: a capacity of 3 puts _Myend 84
         // bytes past _Myfirst, with _Mylast left at _Myfirst so the new buffer is empty.
-        self->_Myend = (std.ElementPtr*)((byte*)elements + _Capacity * 28);
+        self->_Myend = (std.basic_string*)((byte*)elements + _Capacity * 28);
         return true;
     }
 
     internal static unsafe void DestroyVectorElements(std.VectorBuffer* self)
     {
-        std.ElementPtr* current;
-        std.ElementPtr* last;
+        std.basic_string* current;
+        std.basic_string* last;
         // Only the elements in [_Myfirst, _Mylast) hold strings to dispose. Slots up to _Myend are
         // released with the block.
-        std.ElementPtr* first = self->_Myfirst;
+        std.basic_string* first = self->_Myfirst;
         if (first != null)
         {
             last = self->_Mylast;
@@ -587,8 +587,8 @@ internal partial class Module1
             {
                 do
                 {
-                    DisposeString((std.cn*)current);
-                    current = (std.ElementPtr*)((byte*)current + 28);
+                    DisposeString((std.basic_string*)current);
+                    current = (std.basic_string*)((byte*)current + 28);
 
                 } while (current != last);
             }
@@ -606,7 +606,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.VectorIteratorPair* MakeVectorIterator(std.VectorIteratorPair* self, std.ElementPtr* _Ptr, std._Container_base* _Pvector)
+    internal static unsafe std.VectorIteratorPair* MakeVectorIterator(std.VectorIteratorPair* self, std.basic_string* _Ptr, std._Container_base* _Pvector)
     {
         std.VectorBuffer* vector = (std.VectorBuffer*)_Pvector;
         self->_Mycont = null;
@@ -619,7 +619,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ConstVectorIterator* MakeConstVectorIterator(std.ConstVectorIterator* self, std.ElementPtr* _Ptr, std._Container_base* _Pvector)
+    internal static unsafe std.ConstVectorIterator* MakeConstVectorIterator(std.ConstVectorIterator* self, std.basic_string* _Ptr, std._Container_base* _Pvector)
     {
         std.VectorBuffer* vector = (std.VectorBuffer*)_Pvector;
         self->_Mycont = null;
@@ -677,7 +677,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DeallocateVectorElement(std.BufferAllocator* self, std.ElementPtr* _Ptr, uint count)
+    internal static unsafe void DeallocateVectorElement(std.BufferAllocator* self, std.basic_string* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -689,17 +689,17 @@ internal partial class Module1
         return 153391689;
     }
 
-    internal static unsafe void DestroyVectorRange(std.VectorBuffer* self, std.ElementPtr* _First, std.ElementPtr* _Last)
+    internal static unsafe void DestroyVectorRange(std.VectorBuffer* self, std.basic_string* _First, std.basic_string* _Last)
     {
-        std.ElementPtr* current = _First;
+        std.basic_string* current = _First;
         // An empty range makes no call. Otherwise each 28-byte element in [_First, _Last) is
         // disposed in order.
         if (_First != _Last)
         {
             do
             {
-                DisposeString((std.cn*)current);
-                current = (std.ElementPtr*)((byte*)current + 28);
+                DisposeString((std.basic_string*)current);
+                current = (std.basic_string*)((byte*)current + 28);
             }
             while (current != _Last);
         }
@@ -730,17 +730,17 @@ internal partial class Module1
         return 1073741823U;
     }
 
-    internal static unsafe void DestroyVectorRangeAlloc(std.ElementPtr* _First, std.ElementPtr* _Last, std.BufferAllocator* _Al)
+    internal static unsafe void DestroyVectorRangeAlloc(std.basic_string* _First, std.basic_string* _Last, std.BufferAllocator* _Al)
     {
-        std.ElementPtr* current = _First;
+        std.basic_string* current = _First;
         // An empty range makes no call. Each 28-byte element in [_First, _Last) is disposed in
         // order.
         if (_First != _Last)
         {
             do
             {
-                DisposeString((std.cn*)current);
-                current = (std.ElementPtr*)((byte*)current + 28);
+                DisposeString((std.basic_string*)current);
+                current = (std.basic_string*)((byte*)current + 28);
             }
             while (current != _Last);
         }
@@ -760,7 +760,7 @@ internal partial class Module1
         *(bool*)((byte*)self + 73) = val;
     }
 
-    internal static unsafe void SetXmlReferenceAt(RenvavioXMLReference* self, uint i, std.ElementPtr* file, std.ElementPtr* id)
+    internal static unsafe void SetXmlReferenceAt(RenvavioXMLReference* self, uint i, std.basic_string* file, std.basic_string* id)
     {
         std.VectorBuffer* files = (std.VectorBuffer*)((byte*)self + 32);
         var filesFirst = files->_Myfirst;
@@ -770,16 +770,16 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         // One byte offset serves both vectors since both use 28-byte elements. Index 3 gives 84.
         int offset = (int)i * 28;
-        DisposeString((std.cn*)((byte*)files->_Myfirst + offset));
-        CopyString((std.cn*)((byte*)files->_Myfirst + offset), (std.cn*)file);
+        DisposeString((std.basic_string*)((byte*)files->_Myfirst + offset));
+        CopyString((std.basic_string*)((byte*)files->_Myfirst + offset), (std.basic_string*)file);
 
         std.VectorBuffer* ids = (std.VectorBuffer*)((byte*)self + 48);
         var idsFirst = ids->_Myfirst;
         // If this check fails, the file entry has already been changed.
         if (idsFirst == null || i >= (uint)(((byte*)ids->_Mylast - (byte*)idsFirst) / 28))
             _invalid_parameter_noinfo();
-        DisposeString((std.cn*)((byte*)ids->_Myfirst + offset));
-        CopyString((std.cn*)((byte*)ids->_Myfirst + offset), (std.cn*)id);
+        DisposeString((std.basic_string*)((byte*)ids->_Myfirst + offset));
+        CopyString((std.basic_string*)((byte*)ids->_Myfirst + offset), (std.basic_string*)id);
     }
 
     internal static unsafe uint GetXmlReferenceCount(RenvavioXMLReference* self)
@@ -843,24 +843,24 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.ElementPtr* GetVectorElementAt(std.VectorBuffer* self, uint _Pos)
+    internal static unsafe std.basic_string* GetVectorElementAt(std.VectorBuffer* self, uint _Pos)
     {
         var first = self->_Myfirst;
         // A null _Myfirst means an empty buffer, so every index is reported. With 84 bytes in use
         // there are 3 elements, the valid indexes are 0 to 2, and index 2 sits 56 bytes in.
         if (first == null || _Pos >= (uint)(((byte*)self->_Mylast - (byte*)first) / 28))
             _invalid_parameter_noinfo();
-        return (std.ElementPtr*)((byte*)self->_Myfirst + _Pos * 28);
+        return (std.basic_string*)((byte*)self->_Myfirst + _Pos * 28);
     }
 
-    internal static unsafe std.ElementPtr* GetVectorElementChecked(std.VectorBuffer* self, uint _Pos)
+    internal static unsafe std.basic_string* GetVectorElementChecked(std.VectorBuffer* self, uint _Pos)
     {
         var first = self->_Myfirst;
         // The index must be below the element count. For example, 56 bytes in use means 2 elements
         // of 28 bytes.
         if (first == null || _Pos >= (uint)(((byte*)self->_Mylast - (byte*)first) / 28))
             _invalid_parameter_noinfo();
-        return (std.ElementPtr*)((byte*)self->_Myfirst + _Pos * 28);
+        return (std.basic_string*)((byte*)self->_Myfirst + _Pos * 28);
     }
 
     internal static unsafe float* GetFloatElementAt(std.FloatBuffer* self, uint _Pos)
@@ -1093,7 +1093,7 @@ internal partial class Module1
         self->_Myend = null;
     }
 
-    internal static unsafe std.MapSet.const_iterator* FindMapIterator(std.MapSet* self, std.MapSet.const_iterator* iterator, std.ElementPtr* _Keyval)
+    internal static unsafe std.MapSet.const_iterator* FindMapIterator(std.MapSet* self, std.MapSet.const_iterator* iterator, std.basic_string* _Keyval)
     {
         var _Where = FindMapNode(self, _Keyval);
         iterator->_Mycont = null;
@@ -1104,7 +1104,7 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe std.MapSet.iterator* FindMapIteratorMutable(std.MapSet* self, std.MapSet.iterator* iterator, std.ElementPtr* _Keyval)
+    internal static unsafe std.MapSet.iterator* FindMapIteratorMutable(std.MapSet* self, std.MapSet.iterator* iterator, std.basic_string* _Keyval)
     {
         var _Where = FindMapNodeMutable(self, _Keyval);
         iterator->_Mycont = null;
@@ -1144,14 +1144,14 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe std.ElementPtr* GetRbNodeValue(std.GameIndexTree._Node* _Pnode)
+    internal static unsafe std.basic_string* GetRbNodeValue(std.GameIndexTree._Node* _Pnode)
     {
-        return (std.ElementPtr*)&_Pnode->_Myval;
+        return (std.basic_string*)&_Pnode->_Myval;
     }
 
-    internal static unsafe std.ElementPtr* AsWhValue(std.WhHolder* _Val)
+    internal static unsafe std.basic_string* AsWhValue(std.WhHolder* _Val)
     {
-        return (std.ElementPtr*)_Val;
+        return (std.basic_string*)_Val;
     }
 
     internal static unsafe std.VectorIteratorPair* EndVectorIterator(std.VectorBuffer* self, std.VectorIteratorPair* iterator)

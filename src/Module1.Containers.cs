@@ -23,12 +23,12 @@ internal partial class Module1
   internal static unsafe sbyte* GetLogicErrorMessage(std.logic_error* error)
   {
     // The message text is taken from the string object 12 bytes into the exception.
-    return GetStringBuffer((std.cn*)((byte*)error + 12));
+    return GetStringBuffer((std.basic_string*)((byte*)error + 12));
   }
 
   internal static unsafe sbyte* GetRuntimeErrorMessage(std.runtime_error* error)
   {
-    return GetStringBuffer((std.cn*)((byte*)error + 12));
+    return GetStringBuffer((std.basic_string*)((byte*)error + 12));
   }
 
   internal static unsafe void ThrowBadWeakPtr(boost.bad_weak_ptr* error)

@@ -39,15 +39,15 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.MapSetTree._Node* FindMapNode(std.MapSet* instance, std.ElementPtr* _Keyval);
+    public static extern std.MapSetTree._Node* FindMapNode(std.MapSet* instance, std.basic_string* _Keyval);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.MapSetTree._Node* FindMapNodeMutable(std.MapSet* instance, std.ElementPtr* _Keyval);
+    public static extern std.MapSetTree._Node* FindMapNodeMutable(std.MapSet* instance, std.basic_string* _Keyval);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.MapListTree._Node* FindListNode(std.MapList* instance, std.ElementPtr* _Keyval);
+    public static extern std.MapListTree._Node* FindListNode(std.MapList* instance, std.basic_string* _Keyval);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -55,7 +55,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.alg._Node* FindAkxNode(std.akx* instance, std.ElementPtr* _Keyval);
+    public static extern std.alg._Node* FindAkxNode(std.akx* instance, std.basic_string* _Keyval);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -75,7 +75,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.ju._Node* FindJuNode(std.MapList* instance, std.ElementPtr* _Keyval);
+    public static extern std.ju._Node* FindJuNode(std.MapList* instance, std.basic_string* _Keyval);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -163,7 +163,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.ElementPtr* AllocateVectorElements(std.BufferAllocator* allocator, uint count);
+    public static extern std.basic_string* AllocateVectorElements(std.BufferAllocator* allocator, uint count);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]

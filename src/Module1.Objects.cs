@@ -107,7 +107,7 @@ internal partial class Module1
     {
       if (memory != null)
       {
-        skinnedObj = InitRenvavioSkinnedObj(memory, (std.ElementPtr*)((nint)loadData + 4));
+        skinnedObj = InitRenvavioSkinnedObj(memory, (std.basic_string*)((nint)loadData + 4));
       }
       else
       {
@@ -547,9 +547,9 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ElementPtr* GetObjectDataPtr(app.IObject* obj)
+  internal unsafe static std.basic_string* GetObjectDataPtr(app.IObject* obj)
   {
-    return (std.ElementPtr*)((nint)obj + 4);
+    return (std.basic_string*)((nint)obj + 4);
   }
   //----
 
@@ -641,9 +641,9 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ElementPtr* GetObjectAuxData(app.IObject* obj)
+  internal unsafe static std.basic_string* GetObjectAuxData(app.IObject* obj)
   {
-    return (std.ElementPtr*)((nint)obj + 32);
+    return (std.basic_string*)((nint)obj + 32);
   }
   //----
 
@@ -685,10 +685,10 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static void SetXmlNodeName(common.XMLNode* node, std.ElementPtr* name)
+  internal unsafe static void SetXmlNodeName(common.XMLNode* node, std.basic_string* name)
   {
-    DisposeString((std.cn*)node);
-    CopyString((std.cn*)node, (std.cn*)name);
+    DisposeString((std.basic_string*)node);
+    CopyString((std.basic_string*)node, (std.basic_string*)name);
   }
   //----
 
@@ -704,9 +704,9 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ElementPtr* GetHeightMapOrigin(app.HeightMap* heightMap)
+  internal unsafe static std.basic_string* GetHeightMapOrigin(app.HeightMap* heightMap)
   {
-    return (std.ElementPtr*)((nint)heightMap + 124);
+    return (std.basic_string*)((nint)heightMap + 124);
   }
   //----
 
@@ -785,9 +785,9 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ElementPtr* GetLoaderStringField(RenvavioGameLoader* loader)
+  internal unsafe static std.basic_string* GetLoaderStringField(RenvavioGameLoader* loader)
   {
-    return (std.ElementPtr*)((nint)loader + 20);
+    return (std.basic_string*)((nint)loader + 20);
   }
   //----
 
@@ -860,13 +860,13 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ElementPtr* GetMapNodeValue2(std.alg._Node* _Pnode)
+  internal unsafe static std.basic_string* GetMapNodeValue2(std.alg._Node* _Pnode)
   {
-    return (std.ElementPtr*)((nint)_Pnode + 12);
+    return (std.basic_string*)((nint)_Pnode + 12);
   }
   //----
 
-  internal unsafe static std.akx.iterator* FindMapIterator(std.akx* map, std.akx.iterator* iterator, std.ElementPtr* _Keyval)
+  internal unsafe static std.akx.iterator* FindMapIterator(std.akx* map, std.akx.iterator* iterator, std.basic_string* _Keyval)
   {
     // The node found for _Keyval is stored first. The container is set only after the non-null
     // check on the map.
@@ -1013,9 +1013,9 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ElementPtr* GetWfAsPair(std.ValueHolder* _Val)
+  internal unsafe static std.basic_string* GetWfAsPair(std.ValueHolder* _Val)
   {
-    return (std.ElementPtr*)_Val;
+    return (std.basic_string*)_Val;
   }
   //----
 
@@ -1209,7 +1209,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.MapList.iterator* FindListIterator(std.MapList* list, std.MapList.iterator* iterator, std.ElementPtr* _Keyval)
+  internal unsafe static std.MapList.iterator* FindListIterator(std.MapList* list, std.MapList.iterator* iterator, std.basic_string* _Keyval)
   {
     std.ju._Node* node = FindJuNode(list, _Keyval);
     *(int*)iterator = 0;

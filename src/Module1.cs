@@ -64,14 +64,14 @@ unsafe internal static partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.cn* ConcatStrings(std.cn* result, std.cn* other);
+    public static extern std.basic_string* ConcatStrings(std.basic_string* result, std.basic_string* other);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.cn* ConcatStringWithBytes(std.cn* result, sbyte* text);
+    public static extern std.basic_string* ConcatStringWithBytes(std.basic_string* result, sbyte* text);
 
     [SuppressUnmanagedCodeSecurity]
-    public static partial void DisposeString(std.cn* instance);
+    public static partial void DisposeString(std.basic_string* instance);
 
     /// <summary>
     /// The returned buffer points into the string's own storage. It is valid only until that string
@@ -79,7 +79,7 @@ unsafe internal static partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern sbyte* GetStringBuffer(std.cn* instance);
+    public static extern sbyte* GetStringBuffer(std.basic_string* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
@@ -135,7 +135,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void RegisterEventListener(app.EventListener* instance, std.cn* name, boost.Triple* handler);
+    public static extern void RegisterEventListener(app.EventListener* instance, std.basic_string* name, boost.Triple* handler);
 
     /// <summary>
     /// _CxxThrowException raises a native C++ exception and never returns normally. Code placed
@@ -223,26 +223,26 @@ unsafe internal static partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool StringEqualsBytes(std.cn* left, sbyte* right);
+    public static extern bool StringEqualsBytes(std.basic_string* left, sbyte* right);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     public static extern void DisposeStringBuilder(std.dc* instance);
 
     [SuppressUnmanagedCodeSecurity]
-    public static partial std.cn* InitString(std.cn* instance);
+    public static partial std.basic_string* InitString(std.basic_string* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.cn* AppendString(std.cn* instance, std.cn* other);
+    public static extern std.basic_string* AppendString(std.basic_string* instance, std.basic_string* other);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.ac* StringToAc(std.cn* instance, std.ac* target);
+    public static extern std.ac* StringToAc(std.basic_string* instance, std.ac* target);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.ac* StringFromAc(std.cn* instance, std.ac* source);
+    public static extern std.ac* StringFromAc(std.basic_string* instance, std.ac* source);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
@@ -250,14 +250,14 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.cn* GetStringBuilderValue(std.dc* instance, std.cn* result);
+    public static extern std.basic_string* GetStringBuilderValue(std.dc* instance, std.basic_string* result);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern void SetStringBuilderValue(std.dc* instance, std.cn* value);
+    public static extern void SetStringBuilderValue(std.dc* instance, std.basic_string* value);
 
     [SuppressUnmanagedCodeSecurity]
-    public static partial sbyte* GetCStr(std.cn* instance);
+    public static partial sbyte* GetCStr(std.basic_string* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
@@ -333,7 +333,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern common.XMLDoc* LoadXmlDocument(common.XMLDoc* instance, std.cn* path);
+    public static extern common.XMLDoc* LoadXmlDocument(common.XMLDoc* instance, std.basic_string* path);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -341,7 +341,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void SaveXmlDocument(common.XMLDoc* instance, std.cn* path);
+    public static extern void SaveXmlDocument(common.XMLDoc* instance, std.basic_string* path);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -349,7 +349,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.abe* GetXmlAttribute(common.XMLTree* instance, std.abe* result, std.cn* name);
+    public static extern std.abe* GetXmlAttribute(common.XMLTree* instance, std.abe* result, std.basic_string* name);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -379,11 +379,11 @@ unsafe internal static partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool StringsEqual(std.cn* left, std.cn* right);
+    public static extern bool StringsEqual(std.basic_string* left, std.basic_string* right);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern uint GetStringLength(std.cn* instance);
+    public static extern uint GetStringLength(std.basic_string* instance);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.ThisCall, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
@@ -398,11 +398,11 @@ unsafe internal static partial class Module1
     public static extern std.cu* WriteValue(std.cu* stream, float* value);
 
     [SuppressUnmanagedCodeSecurity]
-    public static partial void CopyString(std.cn* instance, std.cn* source);
+    public static partial void CopyString(std.basic_string* instance, std.basic_string* source);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static partial app.HeightMap* LoadHeightMap(app.HeightMap* instance, std.cn* path);
+    public static partial app.HeightMap* LoadHeightMap(app.HeightMap* instance, std.basic_string* path);
 
     /// <summary>
     /// The sampled results are written into output, which the caller owns.
@@ -432,11 +432,11 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void SetAppSetting(app.BaseApp* instance, std.cn* message, float seconds);
+    public static extern void SetAppSetting(app.BaseApp* instance, std.basic_string* message, float seconds);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.BaseData* GetDataChild(app.BaseData* instance, std.cn* name);
+    public static extern app.BaseData* GetDataChild(app.BaseData* instance, std.basic_string* name);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -448,7 +448,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern app.BaseData* FindData(app.DataManager* instance, std.cn* name);
+    public static extern app.BaseData* FindData(app.DataManager* instance, std.basic_string* name);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -484,7 +484,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void SetRoadBlockName(app.RoadBlockGraph* instance, std.cn* name);
+    public static extern void SetRoadBlockName(app.RoadBlockGraph* instance, std.basic_string* name);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -594,12 +594,12 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.cn* ConcatThreeStrings(std.cn* result, std.cn* left, std.cn* right);
+    public static extern std.basic_string* ConcatThreeStrings(std.basic_string* result, std.basic_string* left, std.basic_string* right);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool StringStartsWith(std.cn* text, std.cn* prefix);
+    public static extern bool StringStartsWith(std.basic_string* text, std.basic_string* prefix);
 
     /// <summary>
     /// memmove_s copies count bytes even when the two regions overlap. It returns a nonzero error
@@ -615,7 +615,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern std.cn* GetLuaString(app.Lua* instance, std.cn* result);
+    public static extern std.basic_string* GetLuaString(app.Lua* instance, std.basic_string* result);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -704,7 +704,7 @@ unsafe internal static partial class Module1
     public static extern void SetMatrixScale(math.Mat4x4* instance, math.Vector3D* scale);
 
     [SuppressUnmanagedCodeSecurity]
-    public static partial std.cn* AppendBytes(std.cn* instance, sbyte* text);
+    public static partial std.basic_string* AppendBytes(std.basic_string* instance, sbyte* text);
 
     /// <summary>
     /// The returned int identifies the spawned effect. StopParticles and SetParticleTransform take
@@ -712,7 +712,7 @@ unsafe internal static partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern int SpawnParticles(gfx.ParticleMgr* instance, std.cn* name, math.Vector3D* position, math.Mat4x4* transform, int flags);
+    public static extern int SpawnParticles(gfx.ParticleMgr* instance, std.basic_string* name, math.Vector3D* position, math.Mat4x4* transform, int flags);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -768,7 +768,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void ParseXmlDocument(common.XMLDoc* instance, std.cn* text);
+    public static extern void ParseXmlDocument(common.XMLDoc* instance, std.basic_string* text);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -776,7 +776,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern common.XMLNode* FindXmlNode(common.XMLNode* instance, std.cn* name, boost.cy* result);
+    public static extern common.XMLNode* FindXmlNode(common.XMLNode* instance, std.basic_string* name, boost.cy* result);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -804,12 +804,12 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    public static extern std.ep* AssignEp(std.ep* target, std.cn* value);
+    public static extern std.ep* AssignEp(std.ep* target, std.basic_string* value);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("msvcp90.dll", CallingConvention = CallingConvention.Cdecl, ExactSpelling = false, PreserveSig = true, SetLastError = true)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern bool CompareStrings(std.cn* left, std.cn* right);
+    public static extern bool CompareStrings(std.basic_string* left, std.basic_string* right);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]

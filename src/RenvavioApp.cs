@@ -27,7 +27,7 @@ internal partial class Module1
     // The orbit distance the camera starts with.
     camera->radius = 10f;
     SetGameCamera(g_objMgr, (app.BaseCamera*)camera);
-    std.cn path;
+    std.basic_string path;
     AppendText(InitString(&path), Path.Combine(AppContext.BaseDirectory, "data", "heightmap.txt"));
     SetHeightMap(g_objMgr, LoadHeightMap((app.HeightMap*)AllocateMemory((uint)sizeof(app.HeightMap)), &path));
     DisposeString(&path);
@@ -47,7 +47,7 @@ internal partial class Module1
   static readonly unsafe KeraLua.LuaFunction LoadSkinnedObjectsFunction = L => LoadSkinnedObjects((lua_State*)L);
   static readonly unsafe KeraLua.LuaFunction LoadPlayerFunction = L => LoadPlayer((lua_State*)L);
 
-  internal static unsafe std.cn* AppendText(std.cn* instance, string text)
+  internal static unsafe std.basic_string* AppendText(std.basic_string* instance, string text)
   {
     fixed (byte* bytes = System.Text.Encoding.UTF8.GetBytes(text + "\0"))
     {

@@ -8,7 +8,7 @@ internal partial class Module1
   {
     RenvavioXMLLoadData* loadData = (RenvavioXMLLoadData*)AllocateMemory((uint)sizeof(RenvavioXMLLoadData));
     *loadData = default;
-    AppendText(InitString((std.cn*)((byte*)loadData + 4)), KeraLua.Lua.FromIntPtr((nint)L).ToString(1));
+    AppendText(InitString((std.basic_string*)((byte*)loadData + 4)), KeraLua.Lua.FromIntPtr((nint)L).ToString(1));
     return loadData;
   }
 
@@ -16,10 +16,10 @@ internal partial class Module1
   /// The RenvavioSkinnedObj constructor, in the 92 bytes that LoadSkinnedObjects allocates: an
   /// app.IObject whose name, the std::string at offset 4, is a copy of name.
   /// </summary>
-  internal static unsafe RenvavioSkinnedObj* InitRenvavioSkinnedObj(RenvavioSkinnedObj* memory, std.ElementPtr* name)
+  internal static unsafe RenvavioSkinnedObj* InitRenvavioSkinnedObj(RenvavioSkinnedObj* memory, std.basic_string* name)
   {
     *memory = default;
-    CopyString((std.cn*)GetObjectDataPtr((app.IObject*)memory), (std.cn*)name);
+    CopyString((std.basic_string*)GetObjectDataPtr((app.IObject*)memory), (std.basic_string*)name);
     return memory;
   }
 }

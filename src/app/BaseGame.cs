@@ -36,7 +36,7 @@ unsafe internal partial class Module1
   public static partial void RemoveGameObject(app.BaseGame* instance, app.IObject* gameObject)
   {
     GameObjects(instance).Remove((nint)gameObject);
-    DisposeString((std.cn*)GetObjectDataPtr(gameObject));
+    DisposeString((std.basic_string*)GetObjectDataPtr(gameObject));
     delete((void*)gameObject);
   }
 

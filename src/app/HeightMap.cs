@@ -8,7 +8,7 @@ unsafe internal partial class Module1
   /// Loads a height map from text: its width, height and vertical scale on the first line, then one
   /// line of integer samples for each row. Each height is a sample times the scale.
   /// </summary>
-  public static partial app.HeightMap* LoadHeightMap(app.HeightMap* instance, std.cn* path)
+  public static partial app.HeightMap* LoadHeightMap(app.HeightMap* instance, std.basic_string* path)
   {
     string[] lines = File.ReadAllLines(new string(GetCStr(path)));
     string[] header = lines[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);

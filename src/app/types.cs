@@ -8,7 +8,7 @@ namespace app
     [NativeCppClass] internal unsafe struct BaseApp { public HWND__* window; public int width, height; }
     /// <summary>Yaw is the float at offset 32, pitch the float at 36, the lock flag the byte at 56.</summary>
     [NativeCppClass] [StructLayout(LayoutKind.Sequential, Size = 60)] internal struct BaseCamera { }
-    [NativeCppClass] internal struct BaseData { public std.ElementPtr path; }
+    [NativeCppClass] internal struct BaseData { public std.basic_string path; }
     /// <summary>The event type is the int at offset 0.</summary>
     [NativeCppClass] [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct BaseEvent { }
     /// <summary>x and y are the ints at offsets 12 and 16, the buttons the int at 20.</summary>

@@ -4,12 +4,8 @@ using System.Runtime.InteropServices;
 
 namespace std
 {
-    /// <summary>
-    /// The C++ runtime's 28-byte std::string. ElementPtr is the same string under the name that
-    /// the container code uses.
-    /// </summary>
-    [NativeCppClass] [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct cn { }
-    [NativeCppClass] [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct ElementPtr { }
+    /// <summary>The C++ runtime's 28-byte std::string.</summary>
+    [NativeCppClass] [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct basic_string { }
 
     [NativeCppClass] internal struct AllocatorAdapter { }
     [NativeCppClass] internal struct AllocatorRef { }
@@ -131,7 +127,7 @@ namespace std
     [NativeCppClass] internal struct xo { }
     [NativeCppClass] internal struct zw { }
 
-    [NativeCppClass] internal unsafe struct VectorBuffer { public ElementPtr* _Myfirst, _Mylast, _Myend; }
+    [NativeCppClass] internal unsafe struct VectorBuffer { public basic_string* _Myfirst, _Mylast, _Myend; }
     [NativeCppClass] internal unsafe struct VectorBuffer12 { public math.Vector3D* _Myfirst, _Mylast, _Myend; }
     [NativeCppClass] internal unsafe struct FloatBuffer { public float* _Myfirst, _Mylast, _Myend; }
     [NativeCppClass] internal unsafe struct IntBuffer { public int* _Myfirst, _Mylast, _Myend; }
@@ -145,8 +141,8 @@ namespace std
     [NativeCppClass] internal unsafe struct aid { public aic* _Mycont; public BuildingPiece* _Ptr; }
     [NativeCppClass] internal unsafe struct aih { public aic* _Mycont; }
     [NativeCppClass] internal unsafe struct BufferIterator { public VectorBuffer12* _Mycont; public math.Vector3D* _Ptr; }
-    [NativeCppClass] internal unsafe struct VectorIteratorPair { public void* _Mycont; public ElementPtr* _Ptr; }
-    [NativeCppClass] internal unsafe struct ConstVectorIterator { public void* _Mycont; public ElementPtr* _Ptr; }
+    [NativeCppClass] internal unsafe struct VectorIteratorPair { public void* _Mycont; public basic_string* _Ptr; }
+    [NativeCppClass] internal unsafe struct ConstVectorIterator { public void* _Mycont; public basic_string* _Ptr; }
     [NativeCppClass] internal unsafe struct ResultIterator { public void* _Mycont; public void* _Ptr; }
     [NativeCppClass] internal unsafe struct VectorIterator { public math.Vector3D* value; }
     [NativeCppClass] internal unsafe struct FixedPointIterator { public math.FixedPoint3D* value; }

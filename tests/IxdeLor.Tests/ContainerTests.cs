@@ -59,24 +59,24 @@ namespace IxdeLor.Tests
         {
             // A reference keeps its files vector 32 bytes in and its ids vector 48 bytes in.
             var reference = (byte*)NativeMemory.AllocZeroed(72);
-            var file = (std.cn*)NativeMemory.AllocZeroed(28);
-            var id = (std.cn*)NativeMemory.AllocZeroed(28);
+            var file = (std.basic_string*)NativeMemory.AllocZeroed(28);
+            var id = (std.basic_string*)NativeMemory.AllocZeroed(28);
             var files = (std.VectorBuffer*)(reference + 32);
-            files->_Myfirst = (std.ElementPtr*)file;
-            files->_Mylast = (std.ElementPtr*)((byte*)file + 28);
+            files->_Myfirst = (std.basic_string*)file;
+            files->_Mylast = (std.basic_string*)((byte*)file + 28);
             var ids = (std.VectorBuffer*)(reference + 48);
-            ids->_Myfirst = (std.ElementPtr*)id;
-            ids->_Mylast = (std.ElementPtr*)((byte*)id + 28);
-            std.cn newFile, newId;
+            ids->_Myfirst = (std.basic_string*)id;
+            ids->_Mylast = (std.basic_string*)((byte*)id + 28);
+            std.basic_string newFile, newId;
             Module1.AppendText(Module1.InitString(file), "old");
             Module1.AppendText(Module1.InitString(id), "old");
             Module1.AppendText(Module1.InitString(&newFile), "level.xml");
             Module1.AppendText(Module1.InitString(&newId), "tree");
-            Module1.SetXmlReferenceAt((RenvavioXMLReference*)reference, 0, (std.ElementPtr*)&newFile, (std.ElementPtr*)&newId);
+            Module1.SetXmlReferenceAt((RenvavioXMLReference*)reference, 0, (std.basic_string*)&newFile, (std.basic_string*)&newId);
             Assert.Equal("level.xml", new string(Module1.GetCStr(file)));
             Assert.Equal("tree", new string(Module1.GetCStr(id)));
 
-            Module1.SetXmlNodeName((common.XMLNode*)file, (std.ElementPtr*)&newId);
+            Module1.SetXmlNodeName((common.XMLNode*)file, (std.basic_string*)&newId);
             Assert.Equal("tree", new string(Module1.GetCStr(file)));
         }
     }
