@@ -198,7 +198,7 @@ internal partial class Module1
 
     internal static unsafe bool KeyEquals(std.KeyComparer* self, std.basic_string* _Left, std.basic_string* _Right)
     {
-        return StringsEqual((std.basic_string*)_Left, (std.basic_string*)_Right);
+        return StringsEqual(_Left, _Right);
     }
 
     internal static unsafe std.basic_string* GetNodeValue(std.MapListTree._Node* _Pnode)
@@ -587,7 +587,7 @@ internal partial class Module1
             {
                 do
                 {
-                    DisposeString((std.basic_string*)current);
+                    DisposeString(current);
                     current = (std.basic_string*)((byte*)current + 28);
 
                 } while (current != last);
@@ -698,7 +698,7 @@ internal partial class Module1
         {
             do
             {
-                DisposeString((std.basic_string*)current);
+                DisposeString(current);
                 current = (std.basic_string*)((byte*)current + 28);
             }
             while (current != _Last);
@@ -739,7 +739,7 @@ internal partial class Module1
         {
             do
             {
-                DisposeString((std.basic_string*)current);
+                DisposeString(current);
                 current = (std.basic_string*)((byte*)current + 28);
             }
             while (current != _Last);
@@ -771,7 +771,7 @@ internal partial class Module1
         // One byte offset serves both vectors since both use 28-byte elements. Index 3 gives 84.
         int offset = (int)i * 28;
         DisposeString((std.basic_string*)((byte*)files->_Myfirst + offset));
-        CopyString((std.basic_string*)((byte*)files->_Myfirst + offset), (std.basic_string*)file);
+        CopyString((std.basic_string*)((byte*)files->_Myfirst + offset), file);
 
         std.VectorBuffer* ids = (std.VectorBuffer*)((byte*)self + 48);
         var idsFirst = ids->_Myfirst;
@@ -779,7 +779,7 @@ internal partial class Module1
         if (idsFirst == null || i >= (uint)(((byte*)ids->_Mylast - (byte*)idsFirst) / 28))
             _invalid_parameter_noinfo();
         DisposeString((std.basic_string*)((byte*)ids->_Myfirst + offset));
-        CopyString((std.basic_string*)((byte*)ids->_Myfirst + offset), (std.basic_string*)id);
+        CopyString((std.basic_string*)((byte*)ids->_Myfirst + offset), id);
     }
 
     internal static unsafe uint GetXmlReferenceCount(RenvavioXMLReference* self)

@@ -569,7 +569,7 @@ internal partial class Module1
 
   internal static unsafe void FreeListNode(std.qu* allocator, std.kb._Node* _Ptr, uint count)
   {
-    delete((void*)_Ptr);
+    delete(_Ptr);
   }
 
   internal static unsafe void DestroyListPointer(std.qv* allocator, std.kb._Node** _Ptr)
@@ -603,7 +603,7 @@ internal partial class Module1
 
   internal static unsafe void FreeVectorBuffer(std.hb* allocator, math.Vector3D* _Ptr, uint count)
   {
-    delete((void*)_Ptr);
+    delete(_Ptr);
   }
 
   internal static unsafe uint GetFixedMaxSize(std.fn* vector)
@@ -617,7 +617,7 @@ internal partial class Module1
 
   internal static unsafe void FreeFixedBuffer(std.hd* allocator, math.FixedPoint3D* _Ptr, uint count)
   {
-    delete((void*)_Ptr);
+    delete(_Ptr);
   }
 
   /// <summary>
@@ -682,7 +682,7 @@ internal partial class Module1
 
   internal static unsafe void FreeMapNode(std.rc* allocator, std.ra._Node* _Ptr, uint count)
   {
-    delete((void*)_Ptr);
+    delete(_Ptr);
   }
 
   internal static unsafe void DestroyMapPointer(std.rd* allocator, std.ra._Node** _Ptr)
@@ -883,7 +883,7 @@ internal partial class Module1
         // touched after delete.
         node = (std.kb._Node*)(*(int*)node);
         DestroyListNodeValue((std.qu*)allocator, _Rootnode);
-        delete((void*)_Rootnode);
+        delete(_Rootnode);
         _Rootnode = node;
       }
       while (*(sbyte*)((byte*)node + 49) == 0);
@@ -967,7 +967,7 @@ internal partial class Module1
         // node.
         node = (std.ra._Node*)(*(int*)node);
         DestroyMapNodeValue((std.rc*)allocator, _Rootnode);
-        delete((void*)_Rootnode);
+        delete(_Rootnode);
         _Rootnode = node;
       }
       while (*(sbyte*)((byte*)node + 169) == 0);
@@ -1166,11 +1166,11 @@ internal partial class Module1
     DestroyEventListener(listener);
     if ((flags & 1u) != 0u)
     {
-      delete((void*)listener);
+      delete(listener);
     }
     // The same address is returned whether or not it was freed, so it must not be dereferenced
     // when bit 0 was set.
-    return (void*)listener;
+    return listener;
   }
 
   /// <summary>

@@ -20,7 +20,7 @@ internal partial class Module1
     {
       // memmove_s is used rather than a plain copy so that overlapping source and destination
       // ranges still copy correctly.
-      memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+      memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
     }
     return (RenvavioSkinnedObj**)end;
   }
@@ -34,7 +34,7 @@ internal partial class Module1
     nint end = byteCount + (nint)_Dest;
     if (count > 0)
     {
-      memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+      memmove_s(_Dest, (uint)byteCount, _First, (uint)byteCount);
     }
     return (RenvavioXMLLoadData**)end;
   }
@@ -119,7 +119,7 @@ internal partial class Module1
     {
       if (!constructed)
       {
-        delete((void*)memory);
+        delete(memory);
       }
     }
     // These steps run only after construction has succeeded. Once the flag is set the finally
@@ -204,11 +204,11 @@ internal partial class Module1
     DestroyPhysObject(physObject);
     if ((flags & 1) != 0)
     {
-      delete((void*)physObject);
+      delete(physObject);
     }
     // The returned address is the same even when the object was freed. In that case it must not be
     // dereferenced.
-    return (void*)physObject;
+    return physObject;
   }
   //----
 
@@ -231,7 +231,7 @@ internal partial class Module1
     BuildingPiece* first = vector->_Myfirst;
     if (first != null)
     {
-      delete((void*)first);
+      delete(first);
     }
     vector->_Myfirst = null;
     vector->_Mylast = null;
@@ -248,7 +248,7 @@ internal partial class Module1
     {
       _invalid_parameter_noinfo();
     }
-    iterator->_Mycont = (std.aic*)vector;
+    iterator->_Mycont = vector;
     iterator->_Ptr = first;
     return iterator;
   }
@@ -263,7 +263,7 @@ internal partial class Module1
     {
       _invalid_parameter_noinfo();
     }
-    iterator->_Mycont = (std.aic*)vector;
+    iterator->_Mycont = vector;
     iterator->_Ptr = last;
     return iterator;
   }
@@ -358,7 +358,7 @@ internal partial class Module1
     BuildingPiece* first = vector->_Myfirst;
     if (first != null)
     {
-      delete((void*)first);
+      delete(first);
     }
     vector->_Myfirst = null;
     vector->_Mylast = null;
@@ -428,7 +428,7 @@ internal partial class Module1
   internal unsafe static void DeallocatePieces(std.NativeRecord8* allocator, BuildingPiece* _Ptr, uint count)
   {
     // The count is ignored. The whole block goes to delete.
-    delete((void*)_Ptr);
+    delete(_Ptr);
   }
   //----
 
@@ -688,7 +688,7 @@ internal partial class Module1
   internal unsafe static void SetXmlNodeName(common.XMLNode* node, std.basic_string* name)
   {
     DisposeString((std.basic_string*)node);
-    CopyString((std.basic_string*)node, (std.basic_string*)name);
+    CopyString((std.basic_string*)node, name);
   }
   //----
 
@@ -734,7 +734,7 @@ internal partial class Module1
 
   internal unsafe static void DeallocateListNode(std.qy* allocator, std.ju._Node* _Ptr, uint count)
   {
-    delete((void*)_Ptr);
+    delete(_Ptr);
   }
   //----
 
@@ -1021,7 +1021,7 @@ internal partial class Module1
 
   internal unsafe static void DeallocateMapNode(std.all* allocator, std.alg._Node* _Ptr, uint count)
   {
-    delete((void*)_Ptr);
+    delete(_Ptr);
   }
   //----
 
@@ -1152,7 +1152,7 @@ internal partial class Module1
         next = *(std.alg._Node**)next;
         // DestroyAkxNodeValue runs on each node before its storage is freed.
         DestroyAkxNodeValue((std.all*)allocator, _Rootnode);
-        delete((void*)_Rootnode);
+        delete(_Rootnode);
         _Rootnode = next;
       }
       while (*(sbyte*)((nint)next + 49) == 0);
@@ -1288,7 +1288,7 @@ internal partial class Module1
     {
       // ReleaseXmlNode runs before delete, while the node's memory is still valid.
       ReleaseXmlNode(node);
-      delete((void*)node);
+      delete(node);
     }
   }
   //----
@@ -1307,7 +1307,7 @@ internal partial class Module1
     if (tree != null)
     {
       ReleaseXmlTree(tree);
-      delete((void*)tree);
+      delete(tree);
     }
   }
   //----
@@ -1324,7 +1324,7 @@ internal partial class Module1
     if (x != null)
     {
       ReleaseXmlNode(x);
-      delete((void*)x);
+      delete(x);
     }
   }
   //----
@@ -1335,7 +1335,7 @@ internal partial class Module1
     if (x != null)
     {
       ReleaseXmlTree(x);
-      delete((void*)x);
+      delete(x);
     }
   }
   //----
@@ -1345,9 +1345,9 @@ internal partial class Module1
     ReleaseXmlNode(node);
     if ((flags & 1) != 0)
     {
-      delete((void*)node);
+      delete(node);
     }
-    return (void*)node;
+    return node;
   }
   //----
 
@@ -1356,9 +1356,9 @@ internal partial class Module1
     ReleaseXmlTree(tree);
     if ((flags & 1) != 0)
     {
-      delete((void*)tree);
+      delete(tree);
     }
-    return (void*)tree;
+    return tree;
   }
   //----
 

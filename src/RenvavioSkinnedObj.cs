@@ -19,7 +19,7 @@ internal partial class Module1
   internal static unsafe RenvavioSkinnedObj* InitRenvavioSkinnedObj(RenvavioSkinnedObj* memory, std.basic_string* name)
   {
     *memory = default;
-    CopyString((std.basic_string*)GetObjectDataPtr((app.IObject*)memory), (std.basic_string*)name);
+    CopyString(GetObjectDataPtr((app.IObject*)memory), name);
     return memory;
   }
 }

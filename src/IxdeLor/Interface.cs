@@ -26,14 +26,14 @@ namespace IxdeLor
                 // Construction threw, so free the raw block here; nothing else holds it yet.
                 if (!constructed)
                 {
-                    Module1.delete((void*)memory);
+                    Module1.delete(memory);
                 }
             }
             // g_gameApp must be set before the next two calls, because ResumeThread reaches
             // thrMain through this global.
             Module1.g_gameApp = gameApp;
             Module1.SetAppWindow((app.BaseApp*)gameApp, (HWND__*)wndParent, x, y);
-            Module1.ResumeThread((common.BaseThread*)&Module1.g_gameApp->thrMain);
+            Module1.ResumeThread(&Module1.g_gameApp->thrMain);
         }
 
         public unsafe void MoveCamera(int x, int y)
@@ -47,7 +47,7 @@ namespace IxdeLor
                 {
                     // Both deltas are scaled and then truncated toward zero. For example, with a
                     // sensitivity of 0.5 an x of 7 becomes 3.
-                    event_mouse = Module1.InitEventMouseMove(memory, (int)(mouseSense_ * (float)x), (int)(mouseSense_ * (float)y), 0);
+                    event_mouse = Module1.InitEventMouseMove(memory, (int)(mouseSense_ * x), (int)(mouseSense_ * y), 0);
                 }
                 constructed = true;
             }
@@ -55,7 +55,7 @@ namespace IxdeLor
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)memory);
+                    Module1.delete(memory);
                 }
             }
             // Ownership of the event passes to the engine queue, which is why this method never

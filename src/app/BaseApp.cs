@@ -44,7 +44,7 @@ unsafe internal partial class Module1
         ApplyCameraDrag(CamGetCam(GetGame(instance)), pEvent);
       }
       DisposeEvent(pEvent);
-      delete((void*)pEvent);
+      delete(pEvent);
     }
   }
 

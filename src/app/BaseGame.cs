@@ -36,8 +36,8 @@ unsafe internal partial class Module1
   public static partial void RemoveGameObject(app.BaseGame* instance, app.IObject* gameObject)
   {
     GameObjects(instance).Remove((nint)gameObject);
-    DisposeString((std.basic_string*)GetObjectDataPtr(gameObject));
-    delete((void*)gameObject);
+    DisposeString(GetObjectDataPtr(gameObject));
+    delete(gameObject);
   }
 
   internal static List<nint> GameObjects(app.BaseGame* game)

@@ -62,21 +62,21 @@ namespace IxdeLor.Tests
             var file = (std.basic_string*)NativeMemory.AllocZeroed(28);
             var id = (std.basic_string*)NativeMemory.AllocZeroed(28);
             var files = (std.VectorBuffer*)(reference + 32);
-            files->_Myfirst = (std.basic_string*)file;
+            files->_Myfirst = file;
             files->_Mylast = (std.basic_string*)((byte*)file + 28);
             var ids = (std.VectorBuffer*)(reference + 48);
-            ids->_Myfirst = (std.basic_string*)id;
+            ids->_Myfirst = id;
             ids->_Mylast = (std.basic_string*)((byte*)id + 28);
             std.basic_string newFile, newId;
             Module1.AppendText(Module1.InitString(file), "old");
             Module1.AppendText(Module1.InitString(id), "old");
             Module1.AppendText(Module1.InitString(&newFile), "level.xml");
             Module1.AppendText(Module1.InitString(&newId), "tree");
-            Module1.SetXmlReferenceAt((RenvavioXMLReference*)reference, 0, (std.basic_string*)&newFile, (std.basic_string*)&newId);
+            Module1.SetXmlReferenceAt((RenvavioXMLReference*)reference, 0, &newFile, &newId);
             Assert.Equal("level.xml", new string(Module1.GetCStr(file)));
             Assert.Equal("tree", new string(Module1.GetCStr(id)));
 
-            Module1.SetXmlNodeName((common.XMLNode*)file, (std.basic_string*)&newId);
+            Module1.SetXmlNodeName((common.XMLNode*)file, &newId);
             Assert.Equal("tree", new string(Module1.GetCStr(file)));
         }
     }

@@ -11,7 +11,7 @@ namespace IxdeLor.Tests
             app.IObject* obj;
             for (uint i = 0; (obj = Module1.GetGameObject(Module1.g_objMgr, i)) != null; i++)
             {
-                names.Add(new string(Module1.GetCStr((std.basic_string*)Module1.GetObjectDataPtr(obj))));
+                names.Add(new string(Module1.GetCStr(Module1.GetObjectDataPtr(obj))));
             }
             return names;
         }
