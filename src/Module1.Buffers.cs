@@ -5,8 +5,7 @@ internal partial class Module1
 {
     internal static unsafe std._Nonscalar_ptr_iterator_tag CreateIteratorTag(std.FixedPointIterator* iterator, math.FixedPoint3D** value)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        return tag;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     internal static unsafe void DestroyVector(math.Vector3D* _Ptr)
@@ -1144,7 +1143,7 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe std.basic_string* GetRbNodeValue(std.GameIndexTree._Node* _Pnode)
+    internal static unsafe std.basic_string* GetGameIndexNodeValue(std.GameIndexTree._Node* _Pnode)
     {
         return (std.basic_string*)&_Pnode->_Myval;
     }

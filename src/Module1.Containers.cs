@@ -1190,16 +1190,16 @@ internal partial class Module1
       // SetCameraRotation. The float at offset 32 has the vertical delta subtracted and is passed
       // to SetCameraZoom. These are the same offsets that GetCameraPitch and GetCameraYaw read.
       pitch = *(float*)((byte*)camera + 36);
-      SetCameraRotation((app.BaseCamera*)camera, (float)((double)pitch - (double)deltaX));
+      SetCameraRotation((app.BaseCamera*)camera, pitch - deltaX);
       // The value at offset 32 is read only after SetCameraRotation returns, so it reflects any
       // change that call made.
       yaw = *(float*)((byte*)camera + 32);
-      SetCameraZoom((app.BaseCamera*)camera, (float)((double)yaw - (double)deltaY));
+      SetCameraZoom((app.BaseCamera*)camera, yaw - deltaY);
     }
   }
 
   [SpecialName]
-  internal static unsafe boost.Triple* AssignBoostZv(boost.Triple* target, boost.Triple* source)
+  internal static unsafe boost.Triple* AssignTriple(boost.Triple* target, boost.Triple* source)
   {
     AssignZx((boost.zx*)target, (boost.zx*)source);
     return target;
@@ -1236,7 +1236,7 @@ internal partial class Module1
   {
   }
 
-  internal static unsafe boost.Triple* InitBoostZv(boost.Triple* self, boost._bi.cb binder, int unused)
+  internal static unsafe boost.Triple* InitTriple(boost.Triple* self, boost._bi.cb binder, int unused)
   {
     InitZx((boost.zx*)self, binder, 0);
     return self;

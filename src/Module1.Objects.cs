@@ -791,7 +791,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static common.XMLTree* GetXmlTreeFromDb(boost.db* holder)
+  internal unsafe static common.XMLTree* GetXmlTreeFromHolder(boost.db* holder)
   {
     return *(common.XMLTree**)holder;
   }
@@ -805,7 +805,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static boost.XmlNodeHolder* InitializeYjPair(boost.XmlNodeHolder* holder)
+  internal unsafe static boost.XmlNodeHolder* InitializeXmlNodeHolder(boost.XmlNodeHolder* holder)
   {
     *(int*)holder = 0;
     *(int*)((nint)holder + 4) = 0;
@@ -1223,7 +1223,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static boost.NodeHeadHolder* InitializeFkPair(boost.NodeHeadHolder* holder)
+  internal unsafe static boost.NodeHeadHolder* InitializeNodeHeadHolder(boost.NodeHeadHolder* holder)
   {
     *(int*)holder = 0;
     *(int*)((nint)holder + 4) = 0;

@@ -113,8 +113,7 @@ namespace IxdeLor
 
         public unsafe float CamGetRadius()
         {
-            float result = Module1.CamGetCam(Module1.g_objMgr)->radius;
-            return result;
+            return Module1.CamGetCam(Module1.g_objMgr)->radius;
         }
 
         public unsafe void CamSetRadius(float r)
@@ -125,34 +124,30 @@ namespace IxdeLor
         public unsafe double HeightMapScaleX()
         {
             // Returns the height-map minimum.
-            double result = Module1.GetHeightMapMin(Module1.g_objMgr->heightMap);
-            return result;
+            return Module1.GetHeightMapMin(Module1.g_objMgr->heightMap);
         }
 
         public unsafe double HeightMapScaleY()
         {
             // Returns the height-map scale.
-            double result = Module1.GetHeightMapScale(Module1.g_objMgr->heightMap);
-            return result;
+            return Module1.GetHeightMapScale(Module1.g_objMgr->heightMap);
         }
 
         public unsafe double HeightMapScaleZ()
         {
             // Returns the height-map maximum.
-            double result = Module1.GetHeightMapMax(Module1.g_objMgr->heightMap);
-            return result;
+            return Module1.GetHeightMapMax(Module1.g_objMgr->heightMap);
         }
 
         public unsafe float HeightMapHeight(int x,int y)
         {
-            float result = Module1.GetHeightAt(Module1.g_objMgr->heightMap, x, y);
-            return result;
+            return Module1.GetHeightAt(Module1.g_objMgr->heightMap, x, y);
         }
 
         /// <summary>
         /// Starts at 0, so every camera move rounds to zero until MouseSensitivity is called.
         /// </summary>
-        float mouseSense_ = new float();
+        float mouseSense_;
         unsafe std.Tstring* levelName_;
         // currently selected object
 
