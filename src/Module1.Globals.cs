@@ -1,4 +1,4 @@
-// Native functions and data of the image that the other files use and no job reaches.
+// The engine's globals, and the native functions of the image that the other files call.
 using System.Runtime.CompilerServices;
 using System.Security;
 

@@ -1,7 +1,8 @@
 using System;
 using System.Threading;
 
-// Does an editor's part: starts the engine with no parent window and drives it once through each job.
+// Does an editor's part: starts the engine with no parent window and calls each public member
+// once.
 unsafe
 {
     var editor = new IxdeLor.Interface();
