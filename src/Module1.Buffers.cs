@@ -1016,7 +1016,7 @@ internal partial class Module1
         {
             // The elements are destroyed before their storage is freed. The pointers are cleared
             // afterwards so a second call does nothing.
-            DestroyFaceRange(first, self->_Mylast, (std.NativeRecord4*)self);
+            DestroyFaceRange(first, self->_Mylast, (std.FaceAllocator*)self);
             delete(self->_Myfirst);
         }
         self->_Myfirst = null;

@@ -63,7 +63,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern BuildingPiece* AllocatePieces(std.NativeRecord8* allocator, uint count);
+    public static extern BuildingPiece* AllocatePieces(std.PieceAllocator* allocator, uint count);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -135,7 +135,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void DestroyFaceRange(void* _First, void* _Last, std.NativeRecord4* _Al);
+    public static extern void DestroyFaceRange(void* _First, void* _Last, std.FaceAllocator* _Al);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]

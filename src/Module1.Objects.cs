@@ -9,7 +9,7 @@ internal partial class Module1
   /// Pointers are 4 bytes wide here, so a gap of 12 bytes between _First and _Last moves 3
   /// pointers, which is 12 bytes.
   /// </summary>
-  internal unsafe static RenvavioSkinnedObj** CopySkinnedObjectPointers(RenvavioSkinnedObj** _First, RenvavioSkinnedObj** _Last, RenvavioSkinnedObj** _Dest, std.NativeRecord1* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+  internal unsafe static RenvavioSkinnedObj** CopySkinnedObjectPointers(RenvavioSkinnedObj** _First, RenvavioSkinnedObj** _Last, RenvavioSkinnedObj** _Dest, std.SkinnedObjPointerAllocator* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
   {
     int byteCount;
     uint count = (uint)(int)((nint)_Last - (nint)_First >> 2);
@@ -26,7 +26,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static RenvavioXMLLoadData** CopyXmlLoadDataPointers(RenvavioXMLLoadData** _First, RenvavioXMLLoadData** _Last, RenvavioXMLLoadData** _Dest, std.NativeRecord6* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+  internal unsafe static RenvavioXMLLoadData** CopyXmlLoadDataPointers(RenvavioXMLLoadData** _First, RenvavioXMLLoadData** _Last, RenvavioXMLLoadData** _Dest, std.LoadDataPointerAllocator* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
   {
     int byteCount;
     uint count = (uint)(int)((nint)_Last - (nint)_First >> 2);
@@ -48,12 +48,12 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static void DestroyVEPairRange(math.VEPair* _First, math.VEPair* _Last, std.NativeRecord7* _Al, std._Nonscalar_ptr_iterator_tag pointerTag)
+  internal unsafe static void DestroyVEPairRange(math.VEPair* _First, math.VEPair* _Last, std.VEPairAllocator* _Al, std._Nonscalar_ptr_iterator_tag pointerTag)
   {
   }
   //----
 
-  internal unsafe static void DeallocateVEPair(std.NativeRecord7* allocator, math.VEPair* _Ptr)
+  internal unsafe static void DeallocateVEPair(std.VEPairAllocator* allocator, math.VEPair* _Ptr)
   {
   }
   //----
@@ -344,7 +344,7 @@ internal partial class Module1
     {
       ThrowPieceVectorTooLong();
     }
-    BuildingPiece* storage = AllocatePieces((std.NativeRecord8*)vector, _Capacity);
+    BuildingPiece* storage = AllocatePieces((std.PieceAllocator*)vector, _Capacity);
     vector->_Myfirst = storage;
     // Last equals first, so the vector starts with size 0 and with capacity running up to _Myend.
     vector->_Mylast = storage;
@@ -366,20 +366,20 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.aig* ReturnAllocatorRef(std.aig* allocator, std.NativeRecord8* _Al)
+  internal unsafe static std.aig* ReturnAllocatorRef(std.aig* allocator, std.PieceAllocator* _Al)
   {
     return allocator;
   }
   //----
 
-  internal unsafe static std.NativeRecord8* GetAllocatorRef(std.NativeRecord8* allocator)
+  internal unsafe static std.PieceAllocator* GetAllocatorRef(std.PieceAllocator* allocator)
   {
     return allocator;
   }
   //----
 
   [System.Runtime.CompilerServices.SpecialName]
-  internal unsafe static std.NativeRecord8* AssignAllocator(std.NativeRecord8* allocator, std.NativeRecord8* other)
+  internal unsafe static std.PieceAllocator* AssignAllocator(std.PieceAllocator* allocator, std.PieceAllocator* other)
   {
     return allocator;
   }
@@ -425,7 +425,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static void DeallocatePieces(std.NativeRecord8* allocator, BuildingPiece* _Ptr, uint count)
+  internal unsafe static void DeallocatePieces(std.PieceAllocator* allocator, BuildingPiece* _Ptr, uint count)
   {
     // The count is ignored. The whole block goes to delete.
     delete(_Ptr);
@@ -466,7 +466,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static uint GetAllocatorMaxSize(std.NativeRecord8* allocator)
+  internal unsafe static uint GetAllocatorMaxSize(std.PieceAllocator* allocator)
   {
     return 0x1FFFFFFF;
   }
@@ -483,7 +483,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static void DestroyPieceRangeWithAllocator(BuildingPiece* _First, BuildingPiece* _Last, std.NativeRecord8* _Al)
+  internal unsafe static void DestroyPieceRangeWithAllocator(BuildingPiece* _First, BuildingPiece* _Last, std.PieceAllocator* _Al)
   {
   }
   //----
@@ -507,7 +507,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static void DestroyPieceRangeTagged(BuildingPiece* _First, BuildingPiece* _Last, std.NativeRecord8* _Al, std._Nonscalar_ptr_iterator_tag pointerTag)
+  internal unsafe static void DestroyPieceRangeTagged(BuildingPiece* _First, BuildingPiece* _Last, std.PieceAllocator* _Al, std._Nonscalar_ptr_iterator_tag pointerTag)
   {
   }
   //----
@@ -519,7 +519,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static void DestroyPiece(std.NativeRecord8* allocator, BuildingPiece* _Ptr)
+  internal unsafe static void DestroyPiece(std.PieceAllocator* allocator, BuildingPiece* _Ptr)
   {
   }
   //----

@@ -15,22 +15,22 @@ unsafe internal static partial class Module1
     internal static int ProgressStateA;
 
     [FixedAddressValueType]
-    internal static c.Progress.State ProgressStateB;
+    internal static CrtImplementationDetails.Progress.State ProgressStateB;
 
     [FixedAddressValueType]
     internal static bool ProgressFlag;
 
     [FixedAddressValueType]
-    internal static c.Progress.State ProgressStateC;
+    internal static CrtImplementationDetails.Progress.State ProgressStateC;
 
     [FixedAddressValueType]
     internal static int ProgressCount;
 
     [FixedAddressValueType]
-    internal static c.Progress.State ProgressStateD;
+    internal static CrtImplementationDetails.Progress.State ProgressStateD;
 
     [FixedAddressValueType]
-    internal static c.Progress.State ProgressStateE;
+    internal static CrtImplementationDetails.Progress.State ProgressStateE;
 
     /// <summary>
     /// This count goes with the two exit-list pointers below and must stay consistent with the
@@ -45,7 +45,7 @@ unsafe internal static partial class Module1
     /// collections.
     /// </summary>
     [FixedAddressValueType]
-    internal static c.ank CameraHandle;
+    internal static CrtImplementationDetails.ank CameraHandle;
 
     /// <summary>
     /// These are pointers into an array of parameterless native function pointers. Their addresses

@@ -61,11 +61,6 @@ namespace math
     [NativeCppClass] internal struct Vector4D { }
     [NativeCppClass] internal struct Vertex { }
 }
-namespace c
-{
-    internal static class Progress { internal enum State { } }
-    [NativeCppClass] internal struct ank { }
-}
 
 [NativeCppClass] internal unsafe struct RenvavioApp { public app.BaseApp baseApp; public common.BaseThread thrMain; public int state; public bool is_window_running; public int thread_id; }
 /// <summary>A BaseCamera; follow's low byte is the byte at offset 68 that ApplyCameraDrag tests.</summary>

@@ -36,13 +36,13 @@ namespace std
     }
     [Microsoft.VisualC.MiscellaneousBits(64)]
     [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
-    internal struct NativeRecord1
+    internal struct SkinnedObjPointerAllocator
     {
         /// <summary>
         /// The body is empty, so copying this record leaves the destination exactly as it was.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName()]
-        public static unsafe void CopyFrom(std.NativeRecord1* a, std.NativeRecord1* f)
+        public static unsafe void CopyFrom(std.SkinnedObjPointerAllocator* a, std.SkinnedObjPointerAllocator* f)
         {
         }
     }
@@ -72,13 +72,13 @@ namespace std
     }
     [Microsoft.VisualC.MiscellaneousBits(64)]
     [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
-    internal struct NativeRecord4
+    internal struct FaceAllocator
     {
         /// <summary>
         /// The body is empty, so copying writes nothing.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName()]
-        public static unsafe void CopyFrom(std.NativeRecord4* a, std.NativeRecord4* f)
+        public static unsafe void CopyFrom(std.FaceAllocator* a, std.FaceAllocator* f)
         {
         }
     }
@@ -96,37 +96,37 @@ namespace std
     }
     [Microsoft.VisualC.MiscellaneousBits(64)]
     [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
-    internal struct NativeRecord6
+    internal struct LoadDataPointerAllocator
     {
         /// <summary>
         /// The body is empty, so copying has no effect.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName()]
-        public static unsafe void CopyFrom(std.NativeRecord6* a, std.NativeRecord6* f)
+        public static unsafe void CopyFrom(std.LoadDataPointerAllocator* a, std.LoadDataPointerAllocator* f)
         {
         }
     }
     [Microsoft.VisualC.MiscellaneousBits(64)]
     [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
-    internal struct NativeRecord7
+    internal struct VEPairAllocator
     {
         /// <summary>
         /// The body is empty, so no bytes are copied.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName()]
-        public static unsafe void CopyFrom(std.NativeRecord7* a, std.NativeRecord7* f)
+        public static unsafe void CopyFrom(std.VEPairAllocator* a, std.VEPairAllocator* f)
         {
         }
     }
     [Microsoft.VisualC.MiscellaneousBits(64)]
     [Microsoft.VisualC.DebugInfoInPDB()] [System.Runtime.CompilerServices.NativeCppClass()]
-    internal struct NativeRecord8
+    internal struct PieceAllocator
     {
         /// <summary>
         /// The body is empty, so the destination stays untouched.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName()]
-        public static unsafe void CopyFrom(std.NativeRecord8* a, std.NativeRecord8* f)
+        public static unsafe void CopyFrom(std.PieceAllocator* a, std.PieceAllocator* f)
         {
         }
     }
