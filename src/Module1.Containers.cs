@@ -1179,7 +1179,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void ApplyCameraDrag(RenvavioCamera* camera, app.BaseEvent* pEvent)
   {
-    if (*((byte*)camera + 68) == 0)
+    if ((byte)camera->follow == 0)
     {
       float yaw, pitch, deltaY;
       // The event's integer deltas at offsets 12 and 16 are scaled down by 10000. For example, a

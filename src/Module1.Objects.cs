@@ -674,7 +674,7 @@ internal partial class Module1
 
   internal unsafe static app.HeightMap* GetHeightMapInstance()
   {
-    return *(app.HeightMap**)((nint)g_objMgr + 8);
+    return g_objMgr->heightMap;
   }
   //----
 
