@@ -873,8 +873,8 @@ internal partial class Module1
     std.kb._Node* node = _Rootnode;
     if (*(sbyte*)((byte*)_Rootnode + 49) == 0)
     {
-      // The allocator object sits one byte into the list, and DestroyListNodeValue receives it
-      // together with the node just before the node memory is released.
+      // The allocator object sits one byte into the list, and DestroyListNode receives it together
+      // with the node just before the node memory is released.
       std.ax* allocator = (std.ax*)((byte*)list + 1);
       do
       {
@@ -882,7 +882,7 @@ internal partial class Module1
         // The left child is read before the current node is freed, because its memory cannot be
         // touched after delete.
         node = (std.kb._Node*)(*(int*)node);
-        DestroyListNodeValue((std.qu*)allocator, _Rootnode);
+        DestroyListNode((std.qu*)allocator, _Rootnode);
         delete(_Rootnode);
         _Rootnode = node;
       }
@@ -963,10 +963,9 @@ internal partial class Module1
       do
       {
         ClearMapNodes(map, (std.ra._Node*)(*(int*)((byte*)node + 8)));
-        // The left child must be read here, before DestroyMapNodeValue and delete release the
-        // node.
+        // The left child must be read here, before DestroyMapNode and delete release the node.
         node = (std.ra._Node*)(*(int*)node);
-        DestroyMapNodeValue((std.rc*)allocator, _Rootnode);
+        DestroyMapNode((std.rc*)allocator, _Rootnode);
         delete(_Rootnode);
         _Rootnode = node;
       }

@@ -51,7 +51,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void DestroyAkxNodeValue(std.all* allocator, std.alg._Node* _Ptr);
+    public static extern void DestroyAkxNode(std.all* allocator, std.alg._Node* _Ptr);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -87,11 +87,11 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void DestroyMapNodeValue(std.rc* allocator, std.ra._Node* _Ptr);
+    public static extern void DestroyMapNode(std.rc* allocator, std.ra._Node* _Ptr);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern void DestroyListNodeValue(std.qu* allocator, std.kb._Node* _Ptr);
+    public static extern void DestroyListNode(std.qu* allocator, std.kb._Node* _Ptr);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]

@@ -1150,8 +1150,8 @@ internal partial class Module1
         // The next link is read before the node is released and deleted, because the node's memory
         // cannot be read after delete.
         next = *(std.alg._Node**)next;
-        // DestroyAkxNodeValue runs on each node before its storage is freed.
-        DestroyAkxNodeValue((std.all*)allocator, _Rootnode);
+        // DestroyAkxNode runs on each node before its storage is freed.
+        DestroyAkxNode((std.all*)allocator, _Rootnode);
         delete(_Rootnode);
         _Rootnode = next;
       }
