@@ -771,7 +771,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.MapList.iterator* IncrementListIterator2(std.MapList.iterator* iterator)
+  internal unsafe static std.MapList.iterator* IncrementListIterator(std.MapList.iterator* iterator)
   {
     IncrementMapListIterator((std.MapList.const_iterator*)iterator);
     return iterator;
@@ -860,7 +860,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.basic_string* GetMapNodeValue2(std.alg._Node* _Pnode)
+  internal unsafe static std.basic_string* GetMapNodeValue(std.alg._Node* _Pnode)
   {
     return (std.basic_string*)((nint)_Pnode + 12);
   }
@@ -920,7 +920,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.alg._Node* GetMapConstIteratorNode2(std.akx.const_iterator* iterator)
+  internal unsafe static std.alg._Node* GetMapConstIteratorNode(std.akx.const_iterator* iterator)
   {
     return *(std.alg._Node**)((nint)iterator + 4);
   }
@@ -1038,7 +1038,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.akx.iterator* IncrementMapIterator2(std.akx.iterator* iterator)
+  internal unsafe static std.akx.iterator* IncrementMapIterator(std.akx.iterator* iterator)
   {
     IncrementAkxIterator((std.akx.const_iterator*)iterator);
     return iterator;
