@@ -183,7 +183,7 @@ internal partial class Module1
   {
     // The piece vector starts at offset 72 of the building. Pieces are 8 bytes, so 24 bytes
     // between first and last give 3 pieces.
-    std.aic* pieces = (std.aic*)((nint)building + 72);
+    std.PieceVector* pieces = (std.PieceVector*)((nint)building + 72);
     uint first = (uint)pieces->_Myfirst;
     int count;
     // A vector with no storage reports 0 without reading _Mylast.
@@ -217,7 +217,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.aic* ResetPieceVector(std.aic* vector)
+  internal unsafe static std.PieceVector* ResetPieceVector(std.PieceVector* vector)
   {
     vector->_Myfirst = null;
     vector->_Mylast = null;
@@ -226,7 +226,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static void ClearPieceVector(std.aic* vector)
+  internal unsafe static void ClearPieceVector(std.PieceVector* vector)
   {
     BuildingPiece* first = vector->_Myfirst;
     if (first != null)
@@ -239,7 +239,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ahz* BeginPieceIterator(std.aic* vector, std.ahz* iterator)
+  internal unsafe static std.PieceIterator* BeginPieceIterator(std.PieceVector* vector, std.PieceIterator* iterator)
   {
     BuildingPiece* first = vector->_Myfirst;
     iterator->_Mycont = null;
@@ -254,7 +254,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ahz* EndPieceIterator(std.aic* vector, std.ahz* iterator)
+  internal unsafe static std.PieceIterator* EndPieceIterator(std.PieceVector* vector, std.PieceIterator* iterator)
   {
     BuildingPiece* last = vector->_Mylast;
     iterator->_Mycont = null;
@@ -269,7 +269,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static uint GetPieceCount(std.aic* vector)
+  internal unsafe static uint GetPieceCount(std.PieceVector* vector)
   {
     uint first = (uint)vector->_Myfirst;
     // Size in 8-byte pieces. Null storage gives 0.
@@ -277,7 +277,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static BuildingPiece* GetPieceAt(std.aic* vector, uint _Pos)
+  internal unsafe static BuildingPiece* GetPieceAt(std.PieceVector* vector, uint _Pos)
   {
     uint first = (uint)vector->_Myfirst;
     // The bound is the size (_Mylast), not the capacity. Slots between _Mylast and _Myend are
@@ -304,7 +304,7 @@ internal partial class Module1
   //----
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool PieceIteratorNotEqual(std.aid* left, std.aid* _Right)
+  internal unsafe static bool PieceIteratorNotEqual(std.ConstPieceIterator* left, std.ConstPieceIterator* _Right)
   {
     uint container = (uint)left->_Mycont;
     // Iterators may be compared only when both belong to the same non-null container. Anything
@@ -317,7 +317,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static uint GetPieceCapacity(std.aic* vector)
+  internal unsafe static uint GetPieceCapacity(std.PieceVector* vector)
   {
     uint first = (uint)vector->_Myfirst;
     // Capacity counts up to _Myend rather than _Mylast, so it is never less than the size.
@@ -326,7 +326,7 @@ internal partial class Module1
   //----
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool ReservePieces(std.aic* vector, uint _Capacity)
+  internal unsafe static bool ReservePieces(std.PieceVector* vector, uint _Capacity)
   {
     // The pointers are cleared before any check, so a zero or rejected capacity leaves an empty
     // vector. Storage held before the call is dropped without being freed, so call this only on an
@@ -353,7 +353,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static void FreePieceVector(std.aic* vector)
+  internal unsafe static void FreePieceVector(std.PieceVector* vector)
   {
     BuildingPiece* first = vector->_Myfirst;
     if (first != null)
@@ -385,7 +385,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.ahz* MakePieceIterator(std.ahz* iterator, BuildingPiece* _Ptr, std._Container_base* _Pvector)
+  internal unsafe static std.PieceIterator* MakePieceIterator(std.PieceIterator* iterator, BuildingPiece* _Ptr, std._Container_base* _Pvector)
   {
     // The container is cleared first and set only after the range check.
     iterator->_Mycont = null;
@@ -395,14 +395,14 @@ internal partial class Module1
     {
       _invalid_parameter_noinfo();
     }
-    iterator->_Mycont = (std.aic*)_Pvector;
+    iterator->_Mycont = (std.PieceVector*)_Pvector;
     iterator->_Ptr = _Ptr;
     return iterator;
   }
   //----
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal unsafe static bool PieceIteratorEquals(std.aid* left, std.aid* _Right)
+  internal unsafe static bool PieceIteratorEquals(std.ConstPieceIterator* left, std.ConstPieceIterator* _Right)
   {
     uint container = (uint)left->_Mycont;
     if (container == 0 || container != (uint)_Right->_Mycont)
@@ -413,14 +413,14 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static uint GetMaxPieceCount(std.aic* vector)
+  internal unsafe static uint GetMaxPieceCount(std.PieceVector* vector)
   {
     // Matches the capacity limit in ReservePieces, where count * 8 must fit in 32 bits.
     return 0x1FFFFFFF;
   }
   //----
 
-  internal unsafe static void ClearPieceRange(std.aic* vector, BuildingPiece* _First, BuildingPiece* _Last)
+  internal unsafe static void ClearPieceRange(std.PieceVector* vector, BuildingPiece* _First, BuildingPiece* _Last)
   {
   }
   //----
@@ -432,7 +432,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static int GetIteratorDistance(std.ahz* left, std.aid* _Right)
+  internal unsafe static int GetIteratorDistance(std.PieceIterator* left, std.ConstPieceIterator* _Right)
   {
     // Both iterators must share one non-null container. The result is left minus right in 8-byte
     // pieces, so it is negative when left comes first.
@@ -445,7 +445,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.aid* MakeConstPieceIterator(std.aid* iterator, BuildingPiece* _Ptr, std._Container_base* _Pvector)
+  internal unsafe static std.ConstPieceIterator* MakeConstPieceIterator(std.ConstPieceIterator* iterator, BuildingPiece* _Ptr, std._Container_base* _Pvector)
   {
     iterator->_Mycont = null;
     // Same range rule as MakePieceIterator, with the end position included.
@@ -453,7 +453,7 @@ internal partial class Module1
     {
       _invalid_parameter_noinfo();
     }
-    iterator->_Mycont = (std.aic*)_Pvector;
+    iterator->_Mycont = (std.PieceVector*)_Pvector;
     iterator->_Ptr = _Ptr;
     return iterator;
   }
@@ -472,7 +472,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static int GetConstIteratorDistance(std.aid* left, std.aid* _Right)
+  internal unsafe static int GetConstIteratorDistance(std.ConstPieceIterator* left, std.ConstPieceIterator* _Right)
   {
     uint container = (uint)left->_Mycont;
     if (container == 0 || container != (uint)_Right->_Mycont)

@@ -136,10 +136,10 @@ namespace std
     [NativeCppClass] internal unsafe struct EdgeList { public math.Edge* _Myfirst, _Mylast, _Myend; }
     [NativeCppClass] internal unsafe struct FaceList { public void* _Myfirst, _Mylast, _Myend; }
     [NativeCppClass] internal unsafe struct FaceMap { public void* _Myfirst, _Mylast, _Myend; }
-    [NativeCppClass] internal unsafe struct aic { public BuildingPiece* _Myfirst, _Mylast, _Myend; }
-    [NativeCppClass] internal unsafe struct ahz { public aic* _Mycont; public BuildingPiece* _Ptr; }
-    [NativeCppClass] internal unsafe struct aid { public aic* _Mycont; public BuildingPiece* _Ptr; }
-    [NativeCppClass] internal unsafe struct aih { public aic* _Mycont; }
+    [NativeCppClass] internal unsafe struct PieceVector { public BuildingPiece* _Myfirst, _Mylast, _Myend; }
+    [NativeCppClass] internal unsafe struct PieceIterator { public PieceVector* _Mycont; public BuildingPiece* _Ptr; }
+    [NativeCppClass] internal unsafe struct ConstPieceIterator { public PieceVector* _Mycont; public BuildingPiece* _Ptr; }
+    [NativeCppClass] internal unsafe struct aih { public PieceVector* _Mycont; }
     [NativeCppClass] internal unsafe struct BufferIterator { public VectorBuffer12* _Mycont; public math.Vector3D* _Ptr; }
     [NativeCppClass] internal unsafe struct VectorIteratorPair { public void* _Mycont; public basic_string* _Ptr; }
     [NativeCppClass] internal unsafe struct ConstVectorIterator { public void* _Mycont; public basic_string* _Ptr; }
