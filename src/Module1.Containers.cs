@@ -122,7 +122,7 @@ internal partial class Module1
     return *(int*)((byte*)iterator + 4) == *(int*)((byte*)_Right + 4);
   }
 
-  internal static unsafe void ClearVectorStorage(std.fm* vector)
+  internal static unsafe void ClearVectorStorage(std.Vector3DVector* vector)
   {
     DestroyVector(vector);
   }
@@ -131,7 +131,7 @@ internal partial class Module1
   /// Frees the FixedPoint3D buffer if there is one and zeroes first, last and end, leaving an empty
   /// vector that can be reused.
   /// </summary>
-  internal static unsafe void ResetFixedVector(std.fn* vector)
+  internal static unsafe void ResetFixedVector(std.FixedPointVector* vector)
   {
     uint buffer = (uint)(*(int*)((byte*)vector + 4));
     if (buffer != 0u)
@@ -191,7 +191,7 @@ internal partial class Module1
   /// The begin iterator stores the owning vector at offset 0 and the first pointer at offset 4. The
   /// owner stays zero until the first &lt;= last check has run.
   /// </summary>
-  internal static unsafe std.aq* GetVectorBeginIterator(std.fm* vector, std.aq* result)
+  internal static unsafe std.aq* GetVectorBeginIterator(std.Vector3DVector* vector, std.aq* result)
   {
     math.Vector3D* first = (math.Vector3D*)(*(int*)((byte*)vector + 4));
     *(int*)result = 0;
@@ -208,7 +208,7 @@ internal partial class Module1
   /// The end iterator carries the last pointer. The same first &lt;= last check guards it, and an
   /// empty vector yields begin == end.
   /// </summary>
-  internal static unsafe std.aq* GetVectorEndIterator(std.fm* vector, std.aq* result)
+  internal static unsafe std.aq* GetVectorEndIterator(std.Vector3DVector* vector, std.aq* result)
   {
     math.Vector3D* last = (math.Vector3D*)(*(int*)((byte*)vector + 8));
     *(int*)result = 0;
@@ -226,7 +226,7 @@ internal partial class Module1
   /// first 0x1000 and last 0x1024 give 3 elements. A null first pointer means empty storage and
   /// yields 0 without any subtraction.
   /// </summary>
-  internal static unsafe uint GetVectorCount(std.fm* vector)
+  internal static unsafe uint GetVectorCount(std.Vector3DVector* vector)
   {
     uint first = (uint)(*(int*)((byte*)vector + 4));
     int num;
@@ -242,7 +242,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool ReserveVector(std.fm* vector, uint _Capacity)
+  internal static unsafe bool ReserveVector(std.Vector3DVector* vector, uint _Capacity)
   {
     *(int*)((byte*)vector + 4) = 0;
     *(int*)((byte*)vector + 8) = 0;
@@ -261,7 +261,7 @@ internal partial class Module1
     // After allocation, first and last both point at the buffer, so the size is 0. The
     // end-of-storage pointer is placed capacity * 12 bytes further on. For example, a capacity of
     // 4 from 0x1000 puts the end at 0x1030.
-    math.Vector3D* buffer = AllocateVector3Ds((std.hb*)vector, _Capacity);
+    math.Vector3D* buffer = AllocateVector3Ds((std.Vector3DAllocator*)vector, _Capacity);
     *(int*)((byte*)vector + 4) = (int)buffer;
     *(int*)((byte*)vector + 8) = (int)buffer;
     *(int*)((byte*)vector + 12) = (int)_Capacity * 12 + (int)buffer;
@@ -273,7 +273,7 @@ internal partial class Module1
   /// Afterwards all three pointers are zeroed, so calling this again on the same vector does
   /// nothing.
   /// </summary>
-  internal static unsafe void DestroyVector(std.fm* vector)
+  internal static unsafe void DestroyVector(std.Vector3DVector* vector)
   {
     math.Vector3D* current, last;
     uint first = (uint)(*(int*)((byte*)vector + 4));
@@ -299,18 +299,18 @@ internal partial class Module1
     *(int*)((byte*)vector + 12) = 0;
   }
 
-  internal static unsafe std.kc* InitAllocatorKc(std.kc* self, std.hb* _Al)
+  internal static unsafe std.kc* InitAllocatorKc(std.kc* self, std.Vector3DAllocator* _Al)
   {
     return self;
   }
 
   [SpecialName]
-  internal static unsafe std.hb* AssignHb(std.hb* target, std.hb* source)
+  internal static unsafe std.Vector3DAllocator* AssignVector3DAllocator(std.Vector3DAllocator* target, std.Vector3DAllocator* source)
   {
     return target;
   }
 
-  internal static unsafe std.ar* GetFixedBeginIterator(std.fn* vector, std.ar* result)
+  internal static unsafe std.ar* GetFixedBeginIterator(std.FixedPointVector* vector, std.ar* result)
   {
     math.FixedPoint3D* first = (math.FixedPoint3D*)(*(int*)((byte*)vector + 4));
     *(int*)result = 0;
@@ -323,7 +323,7 @@ internal partial class Module1
     return result;
   }
 
-  internal static unsafe std.ar* GetFixedEndIterator(std.fn* vector, std.ar* result)
+  internal static unsafe std.ar* GetFixedEndIterator(std.FixedPointVector* vector, std.ar* result)
   {
     math.FixedPoint3D* last = (math.FixedPoint3D*)(*(int*)((byte*)vector + 8));
     *(int*)result = 0;
@@ -336,7 +336,7 @@ internal partial class Module1
     return result;
   }
 
-  internal static unsafe uint GetFixedCount(std.fn* vector)
+  internal static unsafe uint GetFixedCount(std.FixedPointVector* vector)
   {
     uint first = (uint)(*(int*)((byte*)vector + 4));
     int num;
@@ -352,7 +352,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool ReserveFixedVector(std.fn* vector, uint _Capacity)
+  internal static unsafe bool ReserveFixedVector(std.FixedPointVector* vector, uint _Capacity)
   {
     *(int*)((byte*)vector + 4) = 0;
     *(int*)((byte*)vector + 8) = 0;
@@ -367,7 +367,7 @@ internal partial class Module1
     {
       ThrowFixedPointVectorTooLong();
     }
-    math.FixedPoint3D* buffer = AllocateFixedPoints((std.hd*)vector, _Capacity);
+    math.FixedPoint3D* buffer = AllocateFixedPoints((std.FixedPointAllocator*)vector, _Capacity);
     *(int*)((byte*)vector + 4) = (int)buffer;
     *(int*)((byte*)vector + 8) = (int)buffer;
     *(int*)((byte*)vector + 12) = (int)_Capacity * 12 + (int)buffer;
@@ -378,7 +378,7 @@ internal partial class Module1
   /// FixedPoint3D elements get no per-element step here; only the buffer is freed before the
   /// pointers are zeroed.
   /// </summary>
-  internal static unsafe void DestroyFixedVector(std.fn* vector)
+  internal static unsafe void DestroyFixedVector(std.FixedPointVector* vector)
   {
     uint buffer = (uint)(*(int*)((byte*)vector + 4));
     if (buffer != 0u)
@@ -390,13 +390,13 @@ internal partial class Module1
     *(int*)((byte*)vector + 12) = 0;
   }
 
-  internal static unsafe std.kd* InitAllocatorKd(std.kd* self, std.hd* _Al)
+  internal static unsafe std.kd* InitAllocatorKd(std.kd* self, std.FixedPointAllocator* _Al)
   {
     return self;
   }
 
   [SpecialName]
-  internal static unsafe std.hd* AssignHd(std.hd* target, std.hd* source)
+  internal static unsafe std.FixedPointAllocator* AssignFixedPointAllocator(std.FixedPointAllocator* target, std.FixedPointAllocator* source)
   {
     return target;
   }
@@ -582,12 +582,12 @@ internal partial class Module1
     return target;
   }
 
-  internal static unsafe uint GetVectorMaxSize(std.fm* vector)
+  internal static unsafe uint GetVectorMaxSize(std.Vector3DVector* vector)
   {
     return 357913941u;
   }
 
-  internal static unsafe void DestroyVectorRange(std.fm* vector, math.Vector3D* _First, math.Vector3D* _Last)
+  internal static unsafe void DestroyVectorRange(std.Vector3DVector* vector, math.Vector3D* _First, math.Vector3D* _Last)
   {
     math.Vector3D* current = _First;
     if (_First != _Last)
@@ -601,21 +601,21 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe void FreeVectorBuffer(std.hb* allocator, math.Vector3D* _Ptr, uint count)
+  internal static unsafe void FreeVectorBuffer(std.Vector3DAllocator* allocator, math.Vector3D* _Ptr, uint count)
   {
     delete(_Ptr);
   }
 
-  internal static unsafe uint GetFixedMaxSize(std.fn* vector)
+  internal static unsafe uint GetFixedMaxSize(std.FixedPointVector* vector)
   {
     return 357913941u;
   }
 
-  internal static unsafe void DestroyFixedRange(std.fn* vector, math.FixedPoint3D* _First, math.FixedPoint3D* _Last)
+  internal static unsafe void DestroyFixedRange(std.FixedPointVector* vector, math.FixedPoint3D* _First, math.FixedPoint3D* _Last)
   {
   }
 
-  internal static unsafe void FreeFixedBuffer(std.hd* allocator, math.FixedPoint3D* _Ptr, uint count)
+  internal static unsafe void FreeFixedBuffer(std.FixedPointAllocator* allocator, math.FixedPoint3D* _Ptr, uint count)
   {
     delete(_Ptr);
   }
@@ -930,12 +930,12 @@ internal partial class Module1
     return *(int*)((byte*)iterator + 4) != *(int*)((byte*)_Right + 4);
   }
 
-  internal static unsafe uint GetVectorAllocatorMax(std.hb* allocator)
+  internal static unsafe uint GetVectorAllocatorMax(std.Vector3DAllocator* allocator)
   {
     return 357913941u;
   }
 
-  internal static unsafe uint GetFixedAllocatorMax(std.hd* allocator)
+  internal static unsafe uint GetFixedAllocatorMax(std.FixedPointAllocator* allocator)
   {
     return 357913941u;
   }
@@ -1092,7 +1092,7 @@ internal partial class Module1
   {
   }
 
-  internal static unsafe void DestroyVectorElements(math.Vector3D* _First, math.Vector3D* _Last, std.hb* _Al)
+  internal static unsafe void DestroyVectorElements(math.Vector3D* _First, math.Vector3D* _Last, std.Vector3DAllocator* _Al)
   {
     math.Vector3D* current = _First;
     if (_First != _Last)
@@ -1106,7 +1106,7 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe void DestroyFixedElements(math.FixedPoint3D* _First, math.FixedPoint3D* _Last, std.hd* _Al)
+  internal static unsafe void DestroyFixedElements(math.FixedPoint3D* _First, math.FixedPoint3D* _Last, std.FixedPointAllocator* _Al)
   {
   }
 
@@ -1213,7 +1213,7 @@ internal partial class Module1
   /// Runs NormalizeVector3D on each 12-byte element in [_First, _Last). An empty range does
   /// nothing.
   /// </summary>
-  internal static unsafe void DestroyVectorElementsTagged(math.Vector3D* _First, math.Vector3D* _Last, std.hb* _Al, std._Nonscalar_ptr_iterator_tag tag)
+  internal static unsafe void DestroyVectorElementsTagged(math.Vector3D* _First, math.Vector3D* _Last, std.Vector3DAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
   {
     if (_First != _Last)
     {
@@ -1231,7 +1231,7 @@ internal partial class Module1
     return default(std._Nonscalar_ptr_iterator_tag);
   }
 
-  internal static unsafe void DestroyFixedElementsTagged(math.FixedPoint3D* _First, math.FixedPoint3D* _Last, std.hd* _Al, std._Nonscalar_ptr_iterator_tag tag)
+  internal static unsafe void DestroyFixedElementsTagged(math.FixedPoint3D* _First, math.FixedPoint3D* _Last, std.FixedPointAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
   {
   }
 
@@ -1241,12 +1241,12 @@ internal partial class Module1
     return self;
   }
 
-  internal static unsafe void DestroyVectorElement(std.hb* allocator, math.Vector3D* _Ptr)
+  internal static unsafe void DestroyVectorElement(std.Vector3DAllocator* allocator, math.Vector3D* _Ptr)
   {
     NormalizeVector3D(_Ptr);
   }
 
-  internal static unsafe void DestroyFixedElement(std.hd* allocator, math.FixedPoint3D* _Ptr)
+  internal static unsafe void DestroyFixedElement(std.FixedPointAllocator* allocator, math.FixedPoint3D* _Ptr)
   {
   }
 

@@ -95,7 +95,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern math.FixedPoint3D* AllocateFixedPoints(std.hd* allocator, uint count);
+    public static extern math.FixedPoint3D* AllocateFixedPoints(std.FixedPointAllocator* allocator, uint count);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
@@ -103,7 +103,7 @@ unsafe internal static partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]
-    public static extern math.Vector3D* AllocateVector3Ds(std.hb* allocator, uint count);
+    public static extern math.Vector3D* AllocateVector3Ds(std.Vector3DAllocator* allocator, uint count);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig)]

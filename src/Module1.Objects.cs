@@ -571,7 +571,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.fn* InitializeVectorState(std.fn* state)
+  internal unsafe static std.FixedPointVector* InitializeVectorState(std.FixedPointVector* state)
   {
     *(int*)((nint)state + 4) = 0;
     *(int*)((nint)state + 8) = 0;
@@ -580,7 +580,7 @@ internal partial class Module1
   }
   //----
 
-  internal unsafe static std.hd* ReturnHdRef(std.hd* value)
+  internal unsafe static std.FixedPointAllocator* ReturnFixedPointAllocatorRef(std.FixedPointAllocator* value)
   {
     return value;
   }

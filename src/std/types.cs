@@ -58,12 +58,12 @@ namespace std
     [NativeCppClass] internal struct ek { }
     [NativeCppClass] internal struct ep { }
     [NativeCppClass] internal struct exception { }
-    [NativeCppClass] internal struct fm { }
-    [NativeCppClass] internal struct fn { }
+    [NativeCppClass] internal struct Vector3DVector { }
+    [NativeCppClass] internal struct FixedPointVector { }
     [NativeCppClass] internal struct gt { }
     [NativeCppClass] internal struct gv { }
-    [NativeCppClass] internal struct hb { }
-    [NativeCppClass] internal struct hd { }
+    [NativeCppClass] internal struct Vector3DAllocator { }
+    [NativeCppClass] internal struct FixedPointAllocator { }
     [NativeCppClass] internal struct hf { }
     [NativeCppClass] internal struct hl { }
     [NativeCppClass] internal struct hq { }
