@@ -65,9 +65,12 @@ internal partial class Module1
     gameApp->thread_id = System.Environment.CurrentManagedThreadId;
     while (true)
     {
-      if (GetAppState((app.BaseApp*)gameApp) == 1)
+      lock (AppStateLock)
       {
-        UpdateApp((app.BaseApp*)gameApp);
+        if (GetAppState((app.BaseApp*)gameApp) == 1)
+        {
+          UpdateApp((app.BaseApp*)gameApp);
+        }
       }
       System.Threading.Thread.Sleep(5);
     }

@@ -20,9 +20,15 @@ unsafe internal partial class Module1
     ((RenvavioApp*)instance)->state = 1;
   }
 
+  /// <summary>Held by the main loop for each tick, so that no event is handed on once StopApp returns.</summary>
+  internal static readonly object AppStateLock = new object();
+
   public static partial void StopApp(app.BaseApp* instance)
   {
-    ((RenvavioApp*)instance)->state = 0;
+    lock (AppStateLock)
+    {
+      ((RenvavioApp*)instance)->state = 0;
+    }
   }
 
   public static partial int GetAppState(app.BaseApp* instance)

@@ -45,7 +45,8 @@ namespace IxdeLor.Tests
             editor.MouseSensitivity(0.5f);
             editor.Lock();
             editor.MoveCamera(7, -4);
-            WaitFor(() => Pitch != 0f);
+            // The drag sets the pitch first and the yaw last.
+            WaitFor(() => Yaw != 0f);
             Assert.Equal(-0.0003f, Pitch, 6);
             Assert.Equal(0.0002f, Yaw, 6);
             editor.Unlock();
